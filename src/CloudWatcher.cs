@@ -41,9 +41,11 @@ public class CloudWatcher : MonoBehaviour
 	
 	public void RegisterAll()
 	{
+		CloudSave.OnDataChanged += SlotManager.HandleCloudSynchronization;
 	}
 	
 	public void UnregisterAll()
 	{
+		CloudSave.OnDataChanged -= SlotManager.HandleCloudSynchronization;
 	}
 }
