@@ -43,6 +43,7 @@ namespace UnityEngine
 			Screen.width = 1280;
 			Screen.height = 720;
 			PlayerPrefs.DeleteAll();
+			Shader.globalMaximumLOD = int.MaxValue;
 			Application.ResetApplication();
 			foreach (Action a in s_ResetActions.ToArray())
 				a();

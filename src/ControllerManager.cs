@@ -1,0 +1,26 @@
+/// <summary>
+/// The player's touch controls.
+/// </summary>
+public static class ControllerManager
+{
+	private static bool m_FreePad;
+	private static bool m_FreePadInUse;
+
+	/// <summary>
+	/// Whether the move pad is free (it starts where the finger lands) instead of fixed. A new value
+	/// is only recorded; the controls take it up when they are reset, so reading gives the mode in use.
+	/// </summary>
+	public static bool FreePad
+	{
+		get { return m_FreePadInUse; }
+		set { m_FreePad = value; }
+	}
+
+	/// <summary>
+	/// Restarts the controls with the current settings.
+	/// </summary>
+	public static void ResetControllers()
+	{
+		m_FreePadInUse = m_FreePad;
+	}
+}
