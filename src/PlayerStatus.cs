@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's state as the HUD and the nodes see it: the player, the inventory, and the events of
+/// HP and weapon spread.
+/// </summary>
+public static class PlayerStatus
+{
+	public delegate void OnHPChangedDelegate(float inActHP, float inMaxHP);
+	public delegate void OnWeaponImprecisionChangedDelegate(float inImprecision);
+
+	public static event OnHPChangedDelegate OnHPChanged;
+
+	/// <summary>
+	/// The current weapon's spread in degrees; negative when it is not known.
+	/// </summary>
+	public static event OnWeaponImprecisionChangedDelegate OnWeaponImprecisionChanged;
+
+	/// <summary>
+	/// The player of the level: the object tagged "Player".
+	/// </summary>
+	public static vp_FPSPlayer Player
+	{
+		get
+		{
+			GameObject player = GameObject.FindGameObjectWithTag("Player");
+			return player != null ? player.GetComponent<vp_FPSPlayer>() : null;
+		}
+	}
+
+	/// <summary>
+	/// The player's inventory; null while there is no player.
+	/// </summary>
+	public static PlayerInventory Inventory
+	{
+		get
+		{
+			vp_FPSPlayer player = Player;
+			return player != null ? player.GetComponent<PlayerInventory>() : null;
+		}
+	}
+
+	/// <summary>
+	/// Raises OnHPChanged; called when the player's HP is set.
+	/// </summary>
+	public static void HPChanged(float inActHP, float inMaxHP)
+	{
+		if (OnHPChanged != null)
+			OnHPChanged(inActHP, inMaxHP);
+	}
+
+	/// <summary>
+	/// Raises OnWeaponImprecisionChanged; called by the current weapon when its spread changes.
+	/// </summary>
+	public static void WeaponImprecisionChanged(float inImprecision)
+	{
+		if (OnWeaponImprecisionChanged != null)
+			OnWeaponImprecisionChanged(inImprecision);
+	}
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// The weapons' definitions.
+/// </summary>
+public class WeaponDefs
+{
+	public enum WeaponID
+	{
+		Hands,
+		Paralyzer,
+		ChainSaw,
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the NGUI plug-in (2.x): a sprite drawn only up to a filled share, 0 to 1.
+using UnityEngine;
+
+public class UIFilledSprite : UISprite
+{
+	public float fillAmount = 1f;
+}
