@@ -73,8 +73,8 @@ public class DailyBonus : MonoBehaviour
 
     bool CanShowPanel()
     {
-        // Always false, so the panel is hidden on Start and SelectDateBonus never runs.
-        return false;
+        // Shown once after the game loads, and only when a bonus is due.
+        return m_ShowPanelAfterLoad && GetBonus() > 0;
     }
 
     void ShowPanel(bool inShow)

@@ -17,4 +17,14 @@ public static class GameCenterManager
 	{
 		SocialPlatform.Authenticate(inSuccess => Debug.Log("Social platform sign-in: " + (inSuccess ? "done" : "failed")));
 	}
+	
+	public static void ShowLeaderboards()
+	{
+		SocialPlatform.ShowLeaderboardUI();
+	}
+	
+	public static void ShowAchievements()
+	{
+		SocialPlatform.ShowAchievementsUI();
+	}
 }

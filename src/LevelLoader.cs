@@ -12,4 +12,21 @@ public static class LevelLoader
 	{
 		Application.LoadLevel(inLevel.ToString());
 	}
+
+	/// <summary>
+	/// Loads the level's scene behind the loading screen.
+	/// </summary>
+	public static void Warp(LevelLoaderData.Levels inLevel)
+	{
+		WarpInstant(inLevel, true);
+	}
+
+	/// <summary>
+	/// Goes to the menu, where the shop is, and keeps inLevel as the level to play after it.
+	/// </summary>
+	public static void WarpThruShopMenu(LevelLoaderData.Levels inLevel)
+	{
+		DataManager.NextLevel = inLevel;
+		Warp(LevelLoaderData.Levels.MENU);
+	}
 }

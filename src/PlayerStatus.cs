@@ -57,4 +57,19 @@ public static class PlayerStatus
 		if (OnWeaponImprecisionChanged != null)
 			OnWeaponImprecisionChanged(inImprecision);
 	}
+
+	/// <summary>
+	/// The characters that the player can play; none is named in these files.
+	/// </summary>
+	public enum PlayerCharacter
+	{
+	}
+
+	/// <summary>
+	/// The level being played: the loaded scene, whose name is the level's.
+	/// </summary>
+	public static LevelLoaderData.Levels CurrentLevel
+	{
+		get { return (LevelLoaderData.Levels)System.Enum.Parse(typeof(LevelLoaderData.Levels), Application.loadedLevelName); }
+	}
 }

@@ -49,4 +49,33 @@ public static class SlotManager
 	{
 		PlayerPrefs.DeleteKey(inKey);
 	}
+	
+	/// <summary>
+	/// Writes the saved game at once and synchronizes it with cloud save.
+	/// </summary>
+	public static void ForceSave()
+	{
+		PlayerPrefs.Save();
+		HandleCloudSynchronization();
+	}
+	
+	public static int GetIntLocal(string inKey, int inDefault)
+	{
+		return PlayerPrefs.GetInt(inKey, inDefault);
+	}
+	
+	public static void SetIntLocal(string inKey, int inValue)
+	{
+		PlayerPrefs.SetInt(inKey, inValue);
+	}
+	
+	public static string GetStringLocal(string inKey, string inDefault)
+	{
+		return PlayerPrefs.GetString(inKey, inDefault);
+	}
+	
+	public static void SetStringLocal(string inKey, string inValue)
+	{
+		PlayerPrefs.SetString(inKey, inValue);
+	}
 }

@@ -251,8 +251,7 @@ public class UISwipedSprite : UISlider
         parms.Prop("color", new Color(1f, 1f, 1f, 0f), false);
         parms.Ease(EaseType.EaseInQuad);
         parms.Delay(dur);
-        // This overwrites m_Rotator, so StopRotate then kills this fade and not the scale tween.
-        m_Rotator = HOTween.To(icon, dur, parms);
+        HOTween.To(icon, dur, parms);
     }
 
     private void StopRotate()
