@@ -7,6 +7,15 @@ public static class ControllerManager
 	private static bool m_FreePadInUse;
 
 	/// <summary>
+	/// The gates of the player's controls: moving, looking, shooting and the ability button.
+	/// Scripted scenes close them; all are open at the start.
+	/// </summary>
+	public static bool MovingEnabled = true;
+	public static bool LookingEnabled = true;
+	public static bool ShootingEnabled = true;
+	public static bool AbilityEnabled = true;
+
+	/// <summary>
 	/// Whether the move pad is free (it starts where the finger lands) instead of fixed. A new value
 	/// is only recorded; the controls take it up when they are reset, so reading gives the mode in use.
 	/// </summary>

@@ -12,4 +12,13 @@ public static class LevelLoader
 	{
 		Application.LoadLevel(inLevel.ToString());
 	}
+
+	/// <summary>
+	/// Ends the mission: the summary screen shows its statistics and continues to inNextLevel.
+	/// </summary>
+	public static void FinishLevelAndShowStats(LevelLoaderData.Levels inNextLevel)
+	{
+		DataManager.NextLevel = inNextLevel;
+		WarpInstant(LevelLoaderData.Levels.SUMMARIZATION_MENU, true);
+	}
 }

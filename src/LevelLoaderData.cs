@@ -9,5 +9,6 @@ public class LevelLoaderData
 		MAIN_MENU,
 		MENU,
 		PZ_withZAnim1Start,
+		SUMMARIZATION_MENU,
 	}
 }

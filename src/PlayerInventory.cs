@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -15,6 +16,11 @@ public class PlayerInventory : MonoBehaviour
 	public event OnCurrentWeaponStateDelegate OnCurrentWeaponCanHit;
 	public event OnCurrentWeaponStateDelegate OnCurrentWeaponZoomChanged;
 
+	/// <summary>
+	/// The weapons the player has; only the enabled ones can be used.
+	/// </summary>
+	public List<WeaponDefs.WeaponHolder> m_Weapons = new List<WeaponDefs.WeaponHolder>();
+
 	int m_Money;
 	WeaponDefs.WeaponID m_CurrentWeapon = WeaponDefs.WeaponID.Hands;
 	bool m_CurrentWeaponCanHit = true;
@@ -30,6 +36,32 @@ public class PlayerInventory : MonoBehaviour
 		m_Money += inAmount;
 		if (OnMoneyChanged != null)
 			OnMoneyChanged(m_Money);
+	}
+
+	/// <summary>
+	/// The player's weapon with the id inID; null when the player does not have it.
+	/// </summary>
+	public WeaponDefs.WeaponHolder GetWeapon(WeaponDefs.WeaponID inID)
+	{
+		return m_Weapons.Find(w => w.m_WeaponID == inID);
+	}
+
+	public void ActivateWeapon(WeaponDefs.WeaponID inID, bool inEnable)
+	{
+		WeaponDefs.WeaponHolder weapon = GetWeapon(inID);
+		if (weapon != null)
+			weapon.m_Enabled = inEnable;
+	}
+
+	public void DeactivateWeapon(WeaponDefs.WeaponID inID)
+	{
+		ActivateWeapon(inID, false);
+	}
+
+	public void DeactivateAllWeapons()
+	{
+		foreach (WeaponDefs.WeaponHolder weapon in m_Weapons)
+			weapon.m_Enabled = false;
 	}
 
 	public WeaponDefs.WeaponID CurrentWeapon

@@ -8,6 +8,7 @@ public static class PlayerStatus
 {
 	public delegate void OnHPChangedDelegate(float inActHP, float inMaxHP);
 	public delegate void OnWeaponImprecisionChangedDelegate(float inImprecision);
+	public delegate void OnDeathDelegate();
 
 	public static event OnHPChangedDelegate OnHPChanged;
 
@@ -15,6 +16,11 @@ public static class PlayerStatus
 	/// The current weapon's spread in degrees; negative when it is not known.
 	/// </summary>
 	public static event OnWeaponImprecisionChangedDelegate OnWeaponImprecisionChanged;
+
+	/// <summary>
+	/// Raised when the player dies.
+	/// </summary>
+	public static event OnDeathDelegate OnDeath;
 
 	/// <summary>
 	/// The player of the level: the object tagged "Player".
@@ -47,6 +53,15 @@ public static class PlayerStatus
 	{
 		if (OnHPChanged != null)
 			OnHPChanged(inActHP, inMaxHP);
+	}
+
+	/// <summary>
+	/// Raises OnDeath; called when the player's HP fall to 0.
+	/// </summary>
+	public static void Died()
+	{
+		if (OnDeath != null)
+			OnDeath();
 	}
 
 	/// <summary>

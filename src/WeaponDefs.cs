@@ -9,4 +9,23 @@ public class WeaponDefs
 		Paralyzer,
 		ChainSaw,
 	}
+
+	public enum WeaponSize
+	{
+		Small,
+		Large,
+	}
+
+	/// <summary>
+	/// A weapon in the player's inventory: its id, its size, its UFPS weapon id (m_UC_ID) and
+	/// whether it is active.
+	/// </summary>
+	[System.Serializable]
+	public class WeaponHolder
+	{
+		public WeaponID m_WeaponID;
+		public WeaponSize m_WeaponSize;
+		public int m_UC_ID;
+		public bool m_Enabled;
+	}
 }

@@ -33,6 +33,11 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
     /// </summary>
     static int m_CoroutineID;
 
+    /// <summary>
+    /// The loop that showed the icon; only it hides the icon, so a restart keeps the new one.
+    /// </summary>
+    static int m_IconCoroutineID;
+
     [FriendlyName("Out")]
     public bool Out { get { return true; } }
 
@@ -80,6 +85,7 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
     {
         // A death during the effect stops it, and the handler is removed again when the loop ends.
         PlayerStatus.OnDeath += new PlayerStatus.OnDeathDelegate(OnDeath);
+        m_IconCoroutineID = inCoroutineID;
         switch (m_DamageType)
         {
             case DamageType.BioHazard:
@@ -108,7 +114,8 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
             yield return null;
         }
 
-        PlayerStatusUpdater.HideAllIcons();
+        if (m_IconCoroutineID == inCoroutineID)
+            PlayerStatusUpdater.HideAllIcons();
         PlayerStatus.OnDeath -= new PlayerStatus.OnDeathDelegate(OnDeath);
     }
 

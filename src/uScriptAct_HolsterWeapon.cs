@@ -20,8 +20,10 @@ public class uScriptAct_HolsterWeapon : uScriptLogic
     [FriendlyName("Holster")]
     public void Holster()
     {
-        m_OldWeapon = PlayerStatus.Player.Camera.CurrentWeaponID;
-        // Weapon id 0 is the holstered state here.
+        // Weapon id 0 is the holstered state here; a second Holster keeps the weapon stored by the first.
+        int current = PlayerStatus.Player.Camera.CurrentWeaponID;
+        if (current != 0)
+            m_OldWeapon = current;
         PlayerStatus.Player.SetWeapon(0, false);
     }
 

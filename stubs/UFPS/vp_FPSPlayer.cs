@@ -1,6 +1,7 @@
 // Stand-in for the UFPS plug-in (vp_FPSPlayer), with the game's additions: the player's hit points.
-// Setting them tells the HUD through PlayerStatus.OnHPChanged. Movement, camera and weapons are not
-// rebuilt.
+// Setting them tells the HUD through PlayerStatus.OnHPChanged, and their fall to 0 raises
+// PlayerStatus.OnDeath. SetWeapon puts the weapon in the camera's hands (vp_FPSCamera). Movement
+// and weapon models are not rebuilt.
 using UnityEngine;
 
 public class vp_FPSPlayer : MonoBehaviour
@@ -15,7 +16,26 @@ public class vp_FPSPlayer : MonoBehaviour
 
 	public void SetHP(float inHP)
 	{
+		bool wasAlive = m_HP > 0f;
 		m_HP = inHP;
 		PlayerStatus.HPChanged(m_HP, m_MaxHP);
+		if (wasAlive && m_HP <= 0f)
+			PlayerStatus.Died();
+	}
+
+	/// <summary>
+	/// The player's camera, which holds the weapons.
+	/// </summary>
+	public vp_FPSCamera Camera
+	{
+		get { return GetComponentInChildren<vp_FPSCamera>(); }
+	}
+
+	/// <summary>
+	/// Switches to the weapon inWeaponID (0 is none); the switch is not animated here.
+	/// </summary>
+	public void SetWeapon(int inWeaponID, bool inAnimated)
+	{
+		Camera.CurrentWeaponID = inWeaponID;
 	}
 }

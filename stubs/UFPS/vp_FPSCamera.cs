@@ -1,0 +1,8 @@
+// Stand-in for the UFPS plug-in's first-person camera (vp_FPSCamera): it knows the weapon in the
+// player's hands (0 is none). Nothing is drawn and no weapon model is shown.
+using UnityEngine;
+
+public class vp_FPSCamera : MonoBehaviour
+{
+	public int CurrentWeaponID { get; set; }
+}
