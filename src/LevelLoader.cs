@@ -5,6 +5,9 @@ using UnityEngine;
 /// </summary>
 public static class LevelLoader
 {
+	private const string GAME_HUD_PATH = "/!GameHUD/UI Root (2D)/UICamera";
+	private const string SUMMARY_NAME = "Summarization";
+
 	/// <summary>
 	/// Loads the level's scene at once.
 	/// </summary>
@@ -28,5 +31,20 @@ public static class LevelLoader
 	{
 		DataManager.NextLevel = inLevel;
 		Warp(LevelLoaderData.Levels.MENU);
+	}
+
+	/// <summary>
+	/// Ends the mission: the summary panel of the game HUD shows its statistics in the level's
+	/// scene, and its Continue goes on to inNextLevel.
+	/// </summary>
+	public static void FinishLevelAndShowStats(LevelLoaderData.Levels inNextLevel)
+	{
+		DataManager.NextLevel = inNextLevel;
+		GameObject hud = GameObject.Find(GAME_HUD_PATH);
+		Transform summary = hud != null ? hud.transform.Find(SUMMARY_NAME) : null;
+		if (summary != null)
+			summary.gameObject.SetActive(true);
+		else
+			Debug.LogError("LevelLoader: no mission summary under " + GAME_HUD_PATH);
 	}
 }
