@@ -38,7 +38,7 @@ public class KeyPad : MiniGameBase
     private void OnEnable()
     {
     }
-    private void DisEnable()
+    private void OnDisable()
     {
         if (OnClosed != null)
         {

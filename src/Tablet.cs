@@ -39,7 +39,7 @@ public class Tablet : MiniGameBase
     private void OnEnable()
     {
     }
-    private void DisEnable()
+    private void OnDisable()
     {
         if (OnClosed != null)
         {

@@ -93,6 +93,17 @@ namespace UnityEngine
 		{
 			get { return clip != null && m_StartTime > float.NegativeInfinity && (loop || Time.time - m_StartTime < clip.length / Mathf.Max(Mathf.Abs(pitch), 0.01f)); }
 		}
+
+		/// <summary>Plays inClip from a new object at inPosition, which is destroyed when the clip is over.</summary>
+		public static void PlayClipAtPoint(AudioClip inClip, Vector3 inPosition)
+		{
+			GameObject go = new GameObject("One shot audio");
+			go.transform.position = inPosition;
+			AudioSource source = go.AddComponent<AudioSource>();
+			source.clip = inClip;
+			source.Play();
+			Destroy(go, inClip.length);
+		}
 	}
 
 	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
