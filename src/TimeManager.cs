@@ -22,4 +22,39 @@ public static class TimeManager
 	{
 		yield return new WaitForSeconds(inSeconds * WorldTimeScale);
 	}
+
+	/// <summary>
+	/// Turns the player's seconds into world seconds. The player is not slowed with the world, so
+	/// the player's time runs at real speed.
+	/// </summary>
+	public static float PlayerTimeMultiplier
+	{
+		get { return WorldTimeScale; }
+	}
+
+	/// <summary>
+	/// Waits inSeconds of the player's time.
+	/// </summary>
+	public static IEnumerator WaitForSecondsPlayerCompensated(float inSeconds)
+	{
+		yield return new WaitForSeconds(inSeconds * PlayerTimeMultiplier);
+	}
+
+	/// <summary>
+	/// Puts a one-off animation of the player on the player's time: its speed is compensated for
+	/// the world's time scale. inPermanent is false for a one-off object.
+	/// </summary>
+	public static void RegisterPlayerObject(AnimationState inState, bool inPermanent)
+	{
+		if (PlayerTimeMultiplier > 0f)
+			inState.speed /= PlayerTimeMultiplier;
+	}
+
+	/// <summary>
+	/// Puts a sound of the player on the player's time. Sounds are not slowed with the world's
+	/// time, so there is nothing to compensate.
+	/// </summary>
+	public static void RegisterPlayerObject(AudioSource inSource, bool inPermanent)
+	{
+	}
 }
