@@ -63,6 +63,8 @@ public class EarthQuake : OneShotMonoBehaviour
             yield return new WaitForFixedUpdate();
         }
 
-        m_Camera.StopEarthQuake();
+        // A newer shake owns the camera now; only the current one stops it.
+        if (inCourutineID == m_CoroutineID)
+            m_Camera.StopEarthQuake();
     }
 }

@@ -96,4 +96,28 @@ public class PlayerInventory : MonoBehaviour
 				OnCurrentWeaponZoomChanged(m_CurrentWeapon, value);
 		}
 	}
+
+	/// <summary>
+	/// The UFPS id of the best weapon to take: the first enabled one in m_Weapons, other than the
+	/// Paralyzer, with rounds loaded or carried; 0 when there is none.
+	/// </summary>
+	public int FindBestWeaponUCID()
+	{
+		WeaponDefs.WeaponHolder best = m_Weapons.Find(w => w.m_Enabled && w.m_WeaponID != WeaponDefs.WeaponID.Paralyzer && w.m_Ammo + w.m_AmmoInClip > 0);
+		return best != null ? best.m_UC_ID : 0;
+	}
+
+	/// <summary>
+	/// Moves up to inCount carried rounds of the weapon inID into its clip; returns the rounds moved.
+	/// </summary>
+	public int MoveAmmoToClip(WeaponDefs.WeaponID inID, int inCount)
+	{
+		WeaponDefs.WeaponHolder weapon = GetWeapon(inID);
+		if (weapon == null)
+			return 0;
+		int moved = Mathf.Min(inCount, weapon.m_Ammo);
+		weapon.m_Ammo -= moved;
+		weapon.m_AmmoInClip += moved;
+		return moved;
+	}
 }

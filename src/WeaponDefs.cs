@@ -8,6 +8,7 @@ public class WeaponDefs
 		Hands,
 		Paralyzer,
 		ChainSaw,
+		TripMine,
 	}
 
 	public enum WeaponSize
@@ -27,5 +28,10 @@ public class WeaponDefs
 		public WeaponSize m_WeaponSize;
 		public int m_UC_ID;
 		public bool m_Enabled;
+		/// <summary>
+		/// The rounds the player carries for it, and those loaded in its clip.
+		/// </summary>
+		public int m_Ammo;
+		public int m_AmmoInClip;
 	}
 }

@@ -5,4 +5,33 @@ using UnityEngine;
 public class vp_FPSCamera : MonoBehaviour
 {
 	public int CurrentWeaponID { get; set; }
+
+	float m_EarthQuakeEndTime;
+	Vector2 m_EarthQuakeStrength;
+	Vector3 m_EarthQuakeOffset;
+
+	/// <summary>
+	/// An earthquake: each frame the camera stands at a random offset from its place, up to inX
+	/// sideways and inY upwards, for inDuration seconds or until StopEarthQuake. The last two values
+	/// (1 and 0 from the callers) are not used by this stand-in.
+	/// </summary>
+	public void DoEarthQuake(float inX, float inY, float inDuration, float inFactor, float inRoll)
+	{
+		m_EarthQuakeStrength = new Vector2(inX, inY);
+		m_EarthQuakeEndTime = Time.time + inDuration;
+	}
+
+	public void StopEarthQuake()
+	{
+		m_EarthQuakeEndTime = 0f;
+	}
+
+	void Update()
+	{
+		transform.localPosition -= m_EarthQuakeOffset;
+		m_EarthQuakeOffset = Vector3.zero;
+		if (Time.time < m_EarthQuakeEndTime)
+			m_EarthQuakeOffset = new Vector3(Random.Range(-m_EarthQuakeStrength.x, m_EarthQuakeStrength.x), Random.Range(-m_EarthQuakeStrength.y, m_EarthQuakeStrength.y), 0f);
+		transform.localPosition += m_EarthQuakeOffset;
+	}
 }
