@@ -32,4 +32,40 @@ public static class ControllerManager
 	{
 		m_FreePadInUse = m_FreePad;
 	}
+
+	public enum ButtonType
+	{
+		ObjectiveHelper,
+	}
+
+	/// <summary>
+	/// A button's change of state.
+	/// </summary>
+	public class ButtonStateInfo
+	{
+		public UnityEngine.TouchPhase m_Phase;
+	}
+
+	private static System.Collections.Generic.Dictionary<ButtonType, Button> m_Buttons = new System.Collections.Generic.Dictionary<ButtonType, Button>();
+
+	/// <summary>
+	/// The enabled button of the type, or null.
+	/// </summary>
+	public static Button GetButton(ButtonType inType)
+	{
+		Button button;
+		m_Buttons.TryGetValue(inType, out button);
+		return button;
+	}
+
+	public static void RegisterButton(Button inButton)
+	{
+		m_Buttons[inButton.m_ButtonType] = inButton;
+	}
+
+	public static void UnregisterButton(Button inButton)
+	{
+		if (GetButton(inButton.m_ButtonType) == inButton)
+			m_Buttons.Remove(inButton.m_ButtonType);
+	}
 }

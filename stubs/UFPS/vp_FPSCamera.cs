@@ -5,4 +5,7 @@ using UnityEngine;
 public class vp_FPSCamera : MonoBehaviour
 {
 	public int CurrentWeaponID { get; set; }
+
+	/// <summary>The camera's turn around the up axis, in degrees (tweened by name).</summary>
+	public float Yaw { get; set; }
 }

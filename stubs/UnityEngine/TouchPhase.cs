@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine: the phase of a touch.
+namespace UnityEngine
+{
+	public enum TouchPhase
+	{
+		Began,
+		Ended,
+	}
+}
