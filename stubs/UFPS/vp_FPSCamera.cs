@@ -6,6 +6,20 @@ public class vp_FPSCamera : MonoBehaviour
 {
 	public int CurrentWeaponID { get; set; }
 
+	float m_Yaw;
+
+	/// <summary>The view's turn around the up axis, in degrees (tweened by name): it turns the
+	/// player that holds the camera.</summary>
+	public float Yaw
+	{
+		get { return m_Yaw; }
+		set
+		{
+			m_Yaw = value;
+			(transform.parent != null ? transform.parent : transform).rotation = Quaternion.Euler(0f, value, 0f);
+		}
+	}
+
 	float m_EarthQuakeEndTime;
 	Vector2 m_EarthQuakeStrength;
 	Vector3 m_EarthQuakeOffset;
