@@ -120,4 +120,17 @@ public class PlayerInventory : MonoBehaviour
 		weapon.m_AmmoInClip += moved;
 		return moved;
 	}
+
+	public delegate void OnInventoryLoadedDelegate();
+
+	/// <summary>
+	/// Raised when the player's inventory is loaded, as the player starts in the level.
+	/// </summary>
+	public static event OnInventoryLoadedDelegate OnInventoryLoaded;
+
+	void Start()
+	{
+		if (OnInventoryLoaded != null)
+			OnInventoryLoaded();
+	}
 }
