@@ -87,4 +87,14 @@ public static class PlayerStatus
 	{
 		get { return (LevelLoaderData.Levels)System.Enum.Parse(typeof(LevelLoaderData.Levels), Application.loadedLevelName); }
 	}
+
+	static MissionStatistic m_MissionStatistic = new MissionStatistic();
+
+	/// <summary>
+	/// The statistics of the mission being played.
+	/// </summary>
+	public static MissionStatistic MissionStatistic
+	{
+		get { return m_MissionStatistic; }
+	}
 }

@@ -38,4 +38,12 @@ public class vp_FPSPlayer : MonoBehaviour
 	{
 		Camera.CurrentWeaponID = inWeaponID;
 	}
+
+	/// <summary>
+	/// The player's controller, which moves the player (vp_FPSController).
+	/// </summary>
+	public vp_FPSController Controller
+	{
+		get { return GetComponent<vp_FPSController>(); }
+	}
 }
