@@ -116,8 +116,9 @@ public class PurchaseMenuPanelScript : ExtrasMenuPanelScript
 				return;
 			}
 
-			// m_IsBlocked stops a second tap from starting another purchase until OnPurchased
-			// clears it. The button is also disabled so the UI matches.
+			// m_IsBlocked stops a second tap from starting another purchase until the store's answer
+			// reaches OnPurchased, or the gold purchase below is done. The button is also disabled so
+			// the UI matches.
 			m_IsBlocked = true;
 			m_SecondBtn.isEnabled = false;
 			LogEventPurchasing(m_ProductID, "ShopMenu");
@@ -125,9 +126,13 @@ public class PurchaseMenuPanelScript : ExtrasMenuPanelScript
 			// GoldWrapper. Only the other products go to the store.
 			if (m_ProductID == InAppWrapper.ID_AUTO_HEALING)
 			{
+				// Gold is taken at once, so the block is released here; DisableAutoHeal disables the
+				// button again once the item is bought.
+				m_IsBlocked = false;
+				m_SecondBtn.isEnabled = true;
 				// TakeGold returns false when the player lacks the gold. In that case nothing is
 				// unlocked and the gold label is left unchanged.
-				if(GoldWrapper.TakeGold(20))
+				if(GoldWrapper.TakeGold(200))
 				{
 					DisableAutoHeal();
 					AutoRegeneration.IsEnabled = true;
@@ -136,7 +141,9 @@ public class PurchaseMenuPanelScript : ExtrasMenuPanelScript
 			}
 			else if (m_ProductID == "Explosive")
 			{
-				if(GoldWrapper.TakeGold(10))
+				m_IsBlocked = false;
+				m_SecondBtn.isEnabled = true;
+				if(GoldWrapper.TakeGold(500))
 				{
 					DisableExplosive();
 					ExplosiveSlot.IsEnabled = true;
@@ -285,7 +292,7 @@ public class PurchaseMenuPanelScript : ExtrasMenuPanelScript
 	IEnumerator CreatePurchasesListAction()
 	{
 
-		for(int i = 2; i < kFullNumberOfPurchaseItems; ++i)
+		for(int i = 0; i < kFullNumberOfPurchaseItems; ++i)
 		{
 			if(i == 0 && AutoRegeneration.IsEnabled)
 			{
