@@ -246,9 +246,10 @@ public class PurchaseMenuPanelScript : ExtrasMenuPanelScript
 				ShowPurchaseItemTextInfo(itemName);
 			}
 
-			// Auto healing is a one-time unlock, so it cannot be bought again once
-			// AutoRegeneration is enabled.
-			if(newItem.name == "PurchaseItem 0" && AutoRegeneration.IsEnabled)
+			// Auto healing and the explosive slot are one-time unlocks, so neither can be bought
+			// again once unlocked.
+			if((newItem.name == "PurchaseItem 0" && AutoRegeneration.IsEnabled) ||
+			   (newItem.name == "PurchaseItem 1" && ExplosiveSlot.IsEnabled))
 			{
 				m_SecondBtn.isEnabled = false;
 			}
@@ -273,7 +274,8 @@ public class PurchaseMenuPanelScript : ExtrasMenuPanelScript
 				m_SecondBtn.isEnabled = true;
 			}
 
-			if(newItem.name == "PurchaseItem 0" && AutoRegeneration.IsEnabled)
+			if((newItem.name == "PurchaseItem 0" && AutoRegeneration.IsEnabled) ||
+			   (newItem.name == "PurchaseItem 1" && ExplosiveSlot.IsEnabled))
 			{
 				m_SecondBtn.isEnabled = false;
 			}

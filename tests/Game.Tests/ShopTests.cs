@@ -156,6 +156,14 @@ public class ShopTests : IDisposable
 		Assert.Equal(0.5f, Item(0).GetComponent<UIPanel>().alpha);
 		Assert.False(m_BuyBtn.isEnabled);
 		Assert.Equal(new[] { "PURCHASING auto_healing ShopMenu", "PURCHASING auto_healing ShopMenu" }, Logged());
+
+		GoldWrapper.AddGold(450);
+		m_Shop.SetActiveItem(Item(1).GetComponent<PurchaseItemScript>());
+		ClickBuy();
+		Assert.True(ExplosiveSlot.IsEnabled);
+		Assert.Equal(0, GoldWrapper.GetGold());
+		m_Shop.SetActiveItem(Item(1).GetComponent<PurchaseItemScript>());
+		Assert.False(m_BuyBtn.isEnabled);
 	}
 
 	[Fact]
