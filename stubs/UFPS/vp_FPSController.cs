@@ -8,7 +8,12 @@ public class vp_FPSController : MonoBehaviour
 
 	public void AddForce(float inX, float inY, float inZ)
 	{
-		m_ExternalForce += new Vector3(inX, inY, inZ);
+		AddForce(new Vector3(inX, inY, inZ));
+	}
+
+	public void AddForce(Vector3 inForce)
+	{
+		m_ExternalForce += inForce;
 	}
 
 	void FixedUpdate()
