@@ -27,4 +27,12 @@ public class CameraProfileManager : MonoBehaviour
 		PlayerCamera = null;
 		HUDCameraReady = null;
 	}
+
+	/// <summary>
+	/// The HUD camera, once it is ready.
+	/// </summary>
+	public static Camera HUDCamera
+	{
+		get { return HUDCameraReady; }
+	}
 }

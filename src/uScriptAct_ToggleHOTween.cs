@@ -120,9 +120,6 @@ public class uScriptAct_ToggleHOTween : uScriptLogic
                 UScriptUtilityBehavior.Get().StartCoroutine(FireOffEvent(tween.delay));
             }
         }
-		// This fires straight away, in addition to the delayed "Turned Off" queued for each
-		// matching tween.
-		if(OffOut != null) OffOut(this, new System.EventArgs());
 	}
 
 

@@ -30,6 +30,16 @@ namespace Holoville.HOTween
 
 		public bool isComplete { get; private set; }
 
+		/// <summary>The name that the tween is found by.</summary>
+		public string id { get; set; }
+
+		/// <summary>Whether a complete tween is killed.</summary>
+		public bool autoKillOnComplete { get; set; } = true;
+
+		public bool isPaused { get; private set; }
+
+		public float delay { get { return m_Delay; } }
+
 		internal Tweener(object inTarget, float inDuration, TweenParms inParms)
 		{
 			m_Target = inTarget;
@@ -49,12 +59,57 @@ namespace Holoville.HOTween
 			HOTween.Remove(this);
 		}
 
+		public void Play()
+		{
+			isPaused = false;
+		}
+
+		public void Pause()
+		{
+			isPaused = true;
+		}
+
+		/// <summary>Back to the start, delay included, and paused.</summary>
+		public void Rewind()
+		{
+			m_Elapsed = 0f;
+			isComplete = false;
+			isPaused = true;
+			if (m_Started)
+			{
+				foreach (Prop prop in m_Props)
+				{
+					SetValue(prop, prop.m_Start);
+				}
+			}
+		}
+
+		/// <summary>Back to the start and playing.</summary>
+		public void Restart()
+		{
+			Rewind();
+			Play();
+		}
+
+		/// <summary>Waits until the tween is complete.</summary>
+		public System.Collections.IEnumerator WaitForCompletion()
+		{
+			while (!isComplete)
+			{
+				yield return null;
+			}
+		}
+
 		internal void Update(float inDeltaTime)
 		{
 			// a destroyed target ends its tweens
 			if (m_Target is UnityEngine.Object && (UnityEngine.Object)m_Target == null)
 			{
 				Kill();
+				return;
+			}
+			if (isPaused || isComplete)
+			{
 				return;
 			}
 
@@ -98,7 +153,7 @@ namespace Holoville.HOTween
 				SetValue(prop, Lerp(prop.m_Start, prop.m_End, amount));
 			}
 
-			if (isComplete)
+			if (isComplete && autoKillOnComplete)
 			{
 				Kill();
 			}

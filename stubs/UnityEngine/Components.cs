@@ -60,6 +60,18 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float fieldOfView = 60f;
+		/// <summary>Set by the scene (stand-in): an orthographic camera shows orthographicSize world units above and below its centre.</summary>
+		public bool orthographic;
+		public float orthographicSize = 5f;
+
+		/// <summary>The world point at screen pixel (x, y), position.z world units in front of the camera.</summary>
+		public Vector3 ScreenToWorldPoint(Vector3 position)
+		{
+			float halfHeight = orthographic ? orthographicSize : position.z * Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+			float x = (position.x / Screen.width * 2f - 1f) * halfHeight * Screen.width / Screen.height;
+			float y = (position.y / Screen.height * 2f - 1f) * halfHeight;
+			return transform.position + transform.rotation * new Vector3(x, y, position.z);
+		}
 
 		public static Camera main
 		{
