@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// uScript event component of a battle: the battle is fought by the spawners below its object.
+/// It raises BattleStart when the first of them joins BattleManager, BattleUpdate as others come
+/// and go, and BattleEnd when the last has left; Combatants is how many are in it.
+/// </summary>
+public class uScript_OnBattleStateChanged : MonoBehaviour
+{
+	public delegate void uScriptEventHandler(object sender, BattleEventArgs args);
+	
+	public class BattleEventArgs : EventArgs
+	{
+		public BattleEventArgs(int inCombatants)
+		{
+			Combatants = inCombatants;
+		}
+		
+		public int Combatants { get; private set; }
+	}
+	
+	public event uScriptEventHandler BattleStart;
+	public event uScriptEventHandler BattleUpdate;
+	public event uScriptEventHandler BattleEnd;
+	
+	private readonly List<MonoBehaviour> m_Spawners = new List<MonoBehaviour>();
+	
+	private void OnEnable()
+	{
+		BattleManager.OnBattleStateChanged += OnBattleStateChanged;
+	}
+	
+	private void OnDisable()
+	{
+		BattleManager.OnBattleStateChanged -= OnBattleStateChanged;
+	}
+	
+	private void OnBattleStateChanged(BattleManager.BattleState inState, MonoBehaviour inSpawner)
+	{
+		if (!inSpawner.transform.IsChildOf(transform))
+			return;
+		
+		uScriptEventHandler handler;
+		if (BattleManager.IsRegistered(inSpawner))
+		{
+			m_Spawners.Add(inSpawner);
+			handler = m_Spawners.Count == 1 ? BattleStart : BattleUpdate;
+		}
+		else
+		{
+			m_Spawners.Remove(inSpawner);
+			handler = m_Spawners.Count == 0 ? BattleEnd : BattleUpdate;
+		}
+		if (handler != null)
+			handler(this, new BattleEventArgs(m_Spawners.Count));
+	}
+}
