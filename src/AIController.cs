@@ -9,6 +9,7 @@ public class AIController : MonoBehaviour
 	{
 		Jogging,
 		Fast,
+		Slow,
 	}
 
 	public EMovementStyle m_MovementStyle = EMovementStyle.Jogging;
@@ -28,7 +29,7 @@ public class AIController : MonoBehaviour
 
 	public float Speed
 	{
-		get { return m_MovementStyle == EMovementStyle.Fast ? m_FastSpeed : m_JoggingSpeed; }
+		get { return m_MovementStyle == EMovementStyle.Fast ? m_FastSpeed : m_MovementStyle == EMovementStyle.Slow ? m_SlowSpeed : m_JoggingSpeed; }
 	}
 
 	/// <summary>
@@ -45,4 +46,6 @@ public class AIController : MonoBehaviour
 		AgentEnabled = true;
 		CanSearch = true;
 	}
+
+	public float m_SlowSpeed = 0.5f;
 }

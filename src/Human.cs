@@ -128,7 +128,7 @@ public class Human : MonoBehaviour
 	public bool Jump(Transform inTarget)
 	{
 		AnimationState state = m_Animation[m_JumpAnimation];
-		if (!CanAct || IsJumping || Time.time < m_AttackEndTime || state == null)
+		if (!CanAct || BlockJump || IsJumping || Time.time < m_AttackEndTime || state == null)
 			return false;
 
 		FaceTo(inTarget.position);
@@ -148,7 +148,7 @@ public class Human : MonoBehaviour
 
 	private IEnumerator Jumping(Transform inTarget, float inEndTime)
 	{
-		while (Time.time < inEndTime && inTarget != null && !m_IsDeath)
+		while (Time.time < inEndTime && inTarget != null && !m_IsDeath && !IsLying)
 		{
 			Vector3 to = inTarget.position;
 			to.y = m_Transform.position.y;
@@ -214,4 +214,57 @@ public class Human : MonoBehaviour
 		}
 		return true;
 	}
+
+	/// <summary>
+	/// Set by a spawner: the Human never jumps at its target.
+	/// </summary>
+	public bool BlockJump { get; set; }
+
+	public HumanDefs.HumanState CurrentState
+	{
+		get { return m_CurrentState; }
+	}
+
+	/// <summary>
+	/// Lies as a dead body: killed, or spawned or knocked down so.
+	/// </summary>
+	public bool IsLying
+	{
+		get { return m_CurrentState == HumanDefs.HumanState.DeadBody || m_CurrentState == HumanDefs.HumanState.DeadBodyNoPhysics; }
+	}
+
+	/// <summary>
+	/// Only a living Human changes its state: a killed one stays a dead body.
+	/// </summary>
+	public bool CanTransitTo(HumanDefs.HumanState inState)
+	{
+		return !m_IsDeath;
+	}
+
+	/// <summary>
+	/// Puts the Human in inState, e.g. lying as a dead body or up again (Normal); inForce skips the
+	/// CanTransitTo check that the caller has already made.
+	/// </summary>
+	public void SetStateTo(HumanDefs.HumanState inState, bool inForce = false)
+	{
+		if (inForce || CanTransitTo(inState))
+			m_CurrentState = inState;
+	}
+
+	public void SetMovementStyle(AIController.EMovementStyle inStyle)
+	{
+		if (!m_SlowForced)
+			m_AIController.m_MovementStyle = inStyle;
+	}
+
+	/// <summary>
+	/// The Human crawls from now on, whatever style it is given later.
+	/// </summary>
+	public void ForceMovementStyleToSlow()
+	{
+		m_AIController.m_MovementStyle = AIController.EMovementStyle.Slow;
+		m_SlowForced = true;
+	}
+
+	private bool m_SlowForced;
 }

@@ -33,6 +33,8 @@ public class ZombieBrain : MonoBehaviour
 
 	private void OnSoundHeard(vp_FPSPlayer inSource)
 	{
+		if (IsDeadBody)
+			return;
 		Notify(inSource, IBrainEventType.Attack);
 	}
 
@@ -61,5 +63,22 @@ public class ZombieBrain : MonoBehaviour
 			m_Human.Attack(m_Target);
 		else if (distance > m_JumpDistance || !m_Human.Jump(m_Target))
 			m_Human.WalkTo(m_Target.position);
+	}
+
+	private bool m_IsDeadBody;
+
+	/// <summary>
+	/// Spawned lying as a dead body: until its Human is up again it hears no sound, it only follows
+	/// a spawner's or a wake-up's orders.
+	/// </summary>
+	public bool IsDeadBody
+	{
+		get { return m_IsDeadBody && m_Human.IsLying; }
+		set { m_IsDeadBody = value; }
+	}
+
+	public bool HasTarget
+	{
+		get { return m_Target != null; }
 	}
 }
