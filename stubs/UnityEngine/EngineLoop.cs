@@ -34,6 +34,10 @@ namespace UnityEngine
 		/// <summary>Drops every object and all static engine state.</summary>
 		public static void Reset()
 		{
+			// the objects go as at the end of a scene: their OnDisable and OnDestroy run
+			foreach (GameObject go in s_Objects.ToArray())
+				if (go.transform.parent == null)
+					DestroyNow(go);
 			s_Objects.Clear();
 			s_Destroys.Clear();
 			s_Coroutines.Clear();

@@ -320,4 +320,27 @@ public class uScriptFxNodeTests
 		Assert.Equal(1, m_Finished);
 		Assert.Equal(Vector3.zero, widget.transform.position);
 	}
+
+	[Fact]
+	public void EmitterNodesGetAndDespawnWhatTheEmitterSpawned()
+	{
+		GameObject crate = new GameObject("Crate");
+		crate.SetActive(false);
+		GameObject go = new GameObject("Emitter");
+		Emitter emitter = go.AddComponent<Emitter>();
+		emitter.m_ObjectsToEmit = new GameObject[] { crate };
+		for (int i = 0; i < 3; i++)
+			emitter.DoOneShot();
+		GameObject first;
+		GameObject[] all;
+		Node<uScriptAct_GetFromEmitter>().Get(go, out first, out all);
+		Assert.Equal(3, all.Length);
+		Assert.Same(all[0], first);
+
+		Node<uScriptAct_Despawn>().Despawn(go);
+		Assert.False(emitter.enabled);
+		Assert.Equal(1000f, all[2].transform.position.y - go.transform.position.y, 2);
+		EngineLoop.Run(0.6f);
+		Assert.True(all[0] == null && all[1] == null && all[2] == null);
+	}
 }
