@@ -34,7 +34,7 @@ public class SpawningTests : IDisposable
 	/// <summary>
 	/// A zombie prefab, inactive as a prefab is: it can get up from lying.
 	/// </summary>
-	static GameObject ZombiePrefab()
+	internal static GameObject ZombiePrefab()
 	{
 		GameObject go = new GameObject("Zombie");
 		go.SetActive(false);
