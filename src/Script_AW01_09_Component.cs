@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Runs the Script_AW01_09 graph on its object: the graph's variables are set on it in the scene,
+/// and the Unity messages are handed on to the graph.
+/// </summary>
+public class Script_AW01_09_Component : uScriptCode
+{
+	public Script_AW01_09 ExposedVariables = new Script_AW01_09();
+	
+	void Awake()
+	{
+		ExposedVariables.Awake();
+		ExposedVariables.SetParent(gameObject);
+	}
+	
+	void Start() { ExposedVariables.Start(); }
+	
+	void OnEnable() { ExposedVariables.OnEnable(); }
+	
+	void OnDisable() { ExposedVariables.OnDisable(); }
+	
+	void Update() { ExposedVariables.Update(); }
+	
+	void OnDestroy() { ExposedVariables.OnDestroy(); }
+}
