@@ -26,13 +26,9 @@ namespace UnityEngine
 
 		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 
-		public bool CompareTag(string inTag) { return m_GameObject.tag == inTag; }
-
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
-		public Component[] GetComponents(Type type) { return m_GameObject.GetComponents(type); }
-		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public Component GetComponentInChildren(Type type) { return m_GameObject.GetComponentInChildren(type); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 		public Component[] GetComponentsInChildren(Type type) { return m_GameObject.GetComponentsInChildren(type); }
@@ -84,14 +80,10 @@ namespace UnityEngine
 				EngineLoop.EnabledChanged(this);
 			}
 		}
-
-		public bool isActiveAndEnabled { get { return m_Enabled && m_GameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
-		public bool useGUILayout = true;
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			if (!gameObject.activeInHierarchy)
@@ -99,46 +91,9 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
 				return null;
 			}
-			return EngineLoop.StartCoroutine(this, routine, null);
+			return EngineLoop.StartCoroutine(this, routine);
 		}
 
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			object result = EngineLoop.Invoke(this, methodName, value);
-			IEnumerator routine = result as IEnumerator;
-			if (routine == null)
-				return null;
-			if (!gameObject.activeInHierarchy)
-				return null;
-			return EngineLoop.StartCoroutine(this, routine, methodName);
-		}
-
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-
-		public void StopCoroutine(string methodName) { EngineLoop.StopCoroutines(this, methodName, null); }
-
-		public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutines(this, null, routine); }
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null)
-				routine.m_Stopped = true;
-		}
-
-		public void StopAllCoroutines() { EngineLoop.StopCoroutines(this, null, null); }
-
-		public void Invoke(string methodName, float time) { EngineLoop.InvokeLater(this, methodName, time, -1f); }
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineLoop.InvokeLater(this, methodName, time, repeatRate); }
-
-		public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }
-
-		public void CancelInvoke(string methodName) { EngineLoop.CancelInvoke(this, methodName); }
-
-		public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
+		public void StopAllCoroutines() { EngineLoop.StopCoroutines(this); }
 	}
 }

@@ -17,7 +17,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 
 		public Rigidbody attachedRigidbody
 		{
@@ -41,8 +40,6 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public Vector3 angularVelocity;
 		public float mass = 1f;
-		public bool isKinematic;
-		public bool useGravity = true;
 
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
@@ -135,24 +132,17 @@ namespace UnityEngine
 		public string name;
 		public float time;
 		public float speed = 1f;
-		public float weight;
 		public int layer;
 		public bool enabled;
 		public WrapMode wrapMode;
 
 		public float length { get { return clip != null ? clip.length : 0f; } }
 
-		public float normalizedTime
-		{
-			get { return length > 0f ? time / length : 1f; }
-			set { time = value * length; }
-		}
-
 		internal AnimationState Copy() { return (AnimationState)MemberwiseClone(); }
 	}
 
 	/// <summary>Legacy animation: named states that advance with time; a state that is not looped ends after its length.</summary>
-	public class Animation : Behaviour, System.Collections.IEnumerable
+	public class Animation : Behaviour
 	{
 		private List<AnimationState> m_States = new List<AnimationState>();
 		public AnimationClip clip;
@@ -169,7 +159,6 @@ namespace UnityEngine
 			get { return m_States.Find(s => s.name == name); }
 		}
 
-		public System.Collections.IEnumerator GetEnumerator() { return m_States.GetEnumerator(); }
 
 		public void AddClip(AnimationClip newClip, string newName)
 		{
@@ -181,7 +170,6 @@ namespace UnityEngine
 
 		public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
 
-		public int GetClipCount() { return m_States.Count; }
 
 		private AnimationState StateFor(string name)
 		{
@@ -206,7 +194,6 @@ namespace UnityEngine
 			if (!state.enabled)
 				state.time = state.speed < 0f ? state.length : 0f;
 			state.enabled = true;
-			state.weight = 1f;
 			return true;
 		}
 
@@ -222,7 +209,6 @@ namespace UnityEngine
 			if (!state.enabled)
 				state.time = 0f;
 			state.enabled = targetWeight > 0f;
-			state.weight = targetWeight;
 		}
 
 		public void Stop()

@@ -12,17 +12,8 @@ namespace UnityEngine
 		private static readonly List<GameObject> s_Objects = new List<GameObject>();
 		private static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
 		private static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
-		private static readonly List<Invocation> s_Invokes = new List<Invocation>();
 		private static readonly Dictionary<string, MethodInfo> s_Methods = new Dictionary<string, MethodInfo>();
 		private static readonly List<Action> s_ResetActions = new List<Action>();
-
-		private class Invocation
-		{
-			public MonoBehaviour m_Target;
-			public string m_Method;
-			public float m_Time;
-			public float m_Repeat;
-		}
 
 		/// <summary>Called by Reset, for stand-ins that keep static state of their own.</summary>
 		public static void OnReset(Action action)
@@ -41,7 +32,6 @@ namespace UnityEngine
 			s_Objects.Clear();
 			s_Destroys.Clear();
 			s_Coroutines.Clear();
-			s_Invokes.Clear();
 			Time.ResetTime();
 			Input.ResetInput();
 			Screen.width = 1280;
@@ -71,7 +61,6 @@ namespace UnityEngine
 			CallAll("FixedUpdate");
 			ResumeCoroutines(c => c.m_Wait is WaitForFixedUpdate);
 			CallAll("Update");
-			RunInvokes();
 			ResumeCoroutines(c => c.m_Wait == null || (c.m_Wait is WaitForSeconds && Time.time >= c.m_ResumeTime));
 			CallAll("LateUpdate");
 			ResumeCoroutines(c => c.m_Wait is WaitForEndOfFrame);
@@ -128,7 +117,7 @@ namespace UnityEngine
 			object result = Invoke(c, name, null);
 			IEnumerator routine = result as IEnumerator;
 			if (routine != null && c is MonoBehaviour && c.gameObject.activeInHierarchy)
-				StartCoroutine((MonoBehaviour)c, routine, name);
+				StartCoroutine((MonoBehaviour)c, routine);
 		}
 
 		internal static bool SendMessageTo(GameObject go, string name, object arg)
@@ -146,7 +135,7 @@ namespace UnityEngine
 				received = true;
 				object result = Invoke(c, name, arg);
 				if (result is IEnumerator && c.gameObject.activeInHierarchy)
-					StartCoroutine((MonoBehaviour)c, (IEnumerator)result, name);
+					StartCoroutine((MonoBehaviour)c, (IEnumerator)result);
 			}
 			return received;
 		}
@@ -210,7 +199,7 @@ namespace UnityEngine
 					Wake(c);
 				else if (c.m_Awoken && !c.m_IsDestroyed)
 				{
-					StopCoroutines(c as MonoBehaviour, null, null);
+					StopCoroutines(c as MonoBehaviour);
 					if (c is Behaviour && ((Behaviour)c).m_Enabled)
 						Call(c, "OnDisable");
 				}
@@ -292,8 +281,7 @@ namespace UnityEngine
 		{
 			if (c.m_IsDestroyed)
 				return;
-			StopCoroutines(c as MonoBehaviour, null, null);
-			CancelInvoke(c as MonoBehaviour, null);
+			StopCoroutines(c as MonoBehaviour);
 			if (c.m_Awoken)
 				Call(c, "OnDestroy");
 			c.m_IsDestroyed = true;
@@ -404,20 +392,20 @@ namespace UnityEngine
 
 		// ---- coroutines ----
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
-			Coroutine co = new Coroutine(owner, routine, methodName);
+			Coroutine co = new Coroutine(owner, routine);
 			s_Coroutines.Add(co);
 			Advance(co);
 			return co;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner, string methodName, IEnumerator routine)
+		internal static void StopCoroutines(MonoBehaviour owner)
 		{
 			if (owner == null)
 				return;
 			foreach (Coroutine co in s_Coroutines.ToArray())
-				if (ReferenceEquals(co.m_Owner, owner) && (methodName == null || co.m_MethodName == methodName) && (routine == null || co.m_Routine == routine))
+				if (ReferenceEquals(co.m_Owner, owner))
 					co.m_Stopped = true;
 		}
 
@@ -447,7 +435,7 @@ namespace UnityEngine
 			co.m_Wait = wait is YieldInstruction ? wait : null;
 			co.m_Nested = null;
 			if (wait is IEnumerator)
-				wait = StartCoroutine(co.m_Owner, (IEnumerator)wait, null);
+				wait = StartCoroutine(co.m_Owner, (IEnumerator)wait);
 			if (wait is Coroutine)
 			{
 				co.m_Nested = (Coroutine)wait;
@@ -483,38 +471,6 @@ namespace UnityEngine
 					Advance(co);
 			}
 		}
-
-		// ---- invoke ----
-
-		internal static void InvokeLater(MonoBehaviour target, string method, float time, float repeat)
-		{
-			s_Invokes.Add(new Invocation { m_Target = target, m_Method = method, m_Time = Time.time + time, m_Repeat = repeat });
-		}
-
-		internal static void CancelInvoke(MonoBehaviour target, string method)
-		{
-			s_Invokes.RemoveAll(i => ReferenceEquals(i.m_Target, target) && (method == null || i.m_Method == method));
-		}
-
-		internal static bool IsInvoking(MonoBehaviour target, string method)
-		{
-			return s_Invokes.Exists(i => ReferenceEquals(i.m_Target, target) && i.m_Method == method);
-		}
-
-		private static void RunInvokes()
-		{
-			foreach (Invocation i in s_Invokes.ToArray())
-			{
-				if (Time.time < i.m_Time || !s_Invokes.Contains(i))
-					continue;
-				if (i.m_Repeat > 0f)
-					i.m_Time += i.m_Repeat;
-				else
-					s_Invokes.Remove(i);
-				if (i.m_Target && i.m_Target.gameObject.activeInHierarchy)
-					Invoke(i.m_Target, i.m_Method, null);
-			}
-		}
 	}
 
 	public class YieldInstruction { }
@@ -523,7 +479,6 @@ namespace UnityEngine
 	{
 		internal readonly MonoBehaviour m_Owner;
 		internal readonly IEnumerator m_Routine;
-		internal readonly string m_MethodName;
 		internal object m_Wait;
 		internal Coroutine m_Nested;
 		internal float m_ResumeTime;
@@ -531,11 +486,10 @@ namespace UnityEngine
 		internal bool m_Stopped;
 		internal bool m_Done;
 
-		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			m_Owner = owner;
 			m_Routine = routine;
-			m_MethodName = methodName;
 		}
 	}
 
@@ -550,11 +504,8 @@ namespace UnityEngine
 
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
+	/// <summary>A level load: it is done at once.</summary>
 	public class AsyncOperation : YieldInstruction
 	{
-		public bool isDone { get { return true; } }
-		public float progress { get { return 1f; } }
-		public bool allowSceneActivation = true;
-		public int priority;
 	}
 }

@@ -57,7 +57,6 @@ namespace UnityEngine
 				EngineLoop.ActiveChanged(this, activeInHierarchy);
 		}
 
-		public bool CompareTag(string inTag) { return tag == inTag; }
 
 		public Component AddComponent(Type type)
 		{
@@ -88,16 +87,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component[] GetComponents(Type type)
-		{
-			List<Component> found = new List<Component>();
-			foreach (Component c in m_Components)
-				if (!c.m_IsDestroyed && type.IsInstanceOfType(c))
-					found.Add(c);
-			return found.ToArray();
-		}
-
-		public T[] GetComponents<T>() { return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c); }
 
 		public Component GetComponentInChildren(Type type)
 		{
@@ -189,7 +178,6 @@ namespace UnityEngine
 			return all.Length > 0 ? all[0] : null;
 		}
 
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{

@@ -4,7 +4,7 @@ namespace UnityEngine
 {
 	public class ParticleSystem : Component
 	{
-		public float emissionRate = 10f;
+		private const float EMISSION_RATE = 10f;
 		private float m_Count;
 		private bool m_Playing;
 
@@ -21,7 +21,7 @@ namespace UnityEngine
 		private void Update()
 		{
 			if (m_Playing)
-				m_Count += emissionRate * Time.deltaTime;
+				m_Count += EMISSION_RATE * Time.deltaTime;
 		}
 	}
 
@@ -29,7 +29,7 @@ namespace UnityEngine
 	public class ParticleEmitter : Component
 	{
 		public bool emit = true;
-		public float emissionRate = 10f;
+		private const float EMISSION_RATE = 10f;
 		private float m_Count;
 
 		public int particleCount { get { return (int)m_Count; } }
@@ -39,7 +39,7 @@ namespace UnityEngine
 		private void Update()
 		{
 			if (emit)
-				m_Count += emissionRate * Time.deltaTime;
+				m_Count += EMISSION_RATE * Time.deltaTime;
 		}
 	}
 }

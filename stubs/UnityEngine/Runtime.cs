@@ -10,17 +10,13 @@ namespace UnityEngine
 	{
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledDeltaTime { get; private set; }
 		public static float realtimeSinceStartup { get; private set; }
-		public static float timeSinceLevelLoad { get { return time - Application.s_LevelLoadTime; } }
 		public static int frameCount { get; private set; }
 		public static float timeScale = 1f;
-		public static float fixedDeltaTime = 0.02f;
 
 		internal static void Advance(float dt)
 		{
 			frameCount++;
-			unscaledDeltaTime = dt;
 			realtimeSinceStartup += dt;
 			deltaTime = dt * timeScale;
 			time += deltaTime;
@@ -28,10 +24,9 @@ namespace UnityEngine
 
 		internal static void ResetTime()
 		{
-			time = deltaTime = unscaledDeltaTime = realtimeSinceStartup = 0f;
+			time = deltaTime = realtimeSinceStartup = 0f;
 			frameCount = 0;
 			timeScale = 1f;
-			fixedDeltaTime = 0.02f;
 		}
 	}
 
@@ -47,19 +42,13 @@ namespace UnityEngine
 		public static void LogException(Exception exception, Object context) { LogException(exception); }
 	}
 
-	public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor = 7, IPhonePlayer, Android = 11, LinuxPlayer = 13 }
 
 	public static class Application
 	{
-		internal static float s_LevelLoadTime;
 
 		public static int targetFrameRate = -1;
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get; private set; }
-		public static bool isLoadingLevel { get { return false; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isPlaying { get { return true; } }
 
 		/// <summary>Stand-in: the scene names in build order, set by the host; loadedLevel indexes it.</summary>
 		public static readonly List<string> levelNames = new List<string>();
@@ -72,7 +61,6 @@ namespace UnityEngine
 			targetFrameRate = -1;
 			loadedLevel = 0;
 			loadedLevelName = string.Empty;
-			s_LevelLoadTime = 0f;
 			levelNames.Clear();
 			openedURLs.Clear();
 		}
@@ -85,7 +73,6 @@ namespace UnityEngine
 			EngineLoop.UnloadScene();
 			loadedLevelName = name;
 			loadedLevel = index;
-			s_LevelLoadTime = Time.time;
 		}
 
 		public static void LoadLevel(string name) { SetLevel(name, levelNames.IndexOf(name), false); }
@@ -96,12 +83,6 @@ namespace UnityEngine
 		}
 
 		public static void LoadLevelAdditive(string name) { SetLevel(name, levelNames.IndexOf(name), true); }
-
-		public static AsyncOperation LoadLevelAsync(string name)
-		{
-			LoadLevel(name);
-			return new AsyncOperation();
-		}
 
 		public static AsyncOperation LoadLevelAdditiveAsync(string name)
 		{
@@ -115,7 +96,6 @@ namespace UnityEngine
 			Debug.Log("OpenURL: " + url);
 		}
 
-		public static void Quit() { Debug.Log("Application.Quit"); }
 	}
 
 	public static class Screen
@@ -127,7 +107,6 @@ namespace UnityEngine
 		public static int height = 720;
 	}
 
-	public enum KeyCode { None = 0, Return = 13, Escape = 27, Space = 32, Mouse0 = 323 }
 
 	public static class Input
 	{
@@ -168,8 +147,6 @@ namespace UnityEngine
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { object v; return s_Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static void SetInt(string key, int value) { s_Values[key] = value; }
-		public static float GetFloat(string key, float defaultValue) { object v; return s_Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-		public static void SetFloat(string key, float value) { s_Values[key] = value; }
 		public static string GetString(string key) { return GetString(key, string.Empty); }
 		public static string GetString(string key, string defaultValue) { object v; return s_Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static void SetString(string key, string value) { s_Values[key] = value; }
@@ -204,30 +181,5 @@ namespace UnityEngine
 				return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
 			return null;
 		}
-
-		public static Object Load(string path) { return Load(path, typeof(TextAsset)); }
-
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class RequireComponent : Attribute { public RequireComponent(Type type) { } }
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class ExecuteInEditMode : Attribute { }
 }

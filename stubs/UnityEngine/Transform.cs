@@ -79,12 +79,6 @@ namespace UnityEngine
 			return false;
 		}
 
-		public void DetachChildren()
-		{
-			foreach (Transform child in m_Children.ToArray())
-				child.parent = null;
-		}
-
 		internal IEnumerable<Transform> AllInHierarchy()
 		{
 			yield return this;
@@ -107,12 +101,6 @@ namespace UnityEngine
 
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-
-		public Vector3 lossyScale
-		{
-			get { return m_Parent == null ? localScale : Vector3.Scale(m_Parent.lossyScale, localScale); }
-		}
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
@@ -135,28 +123,11 @@ namespace UnityEngine
 
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
-		}
 
-		public void Rotate(Vector3 eulerAngles) { localRotation = localRotation * Quaternion.Euler(eulerAngles); }
 
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 
-		public void LookAt(Transform target) { LookAt(target.position); }
-
-		public void LookAt(Vector3 worldPosition)
-		{
-			Vector3 dir = worldPosition - position;
-			if (dir.sqrMagnitude > 0f)
-				rotation = Quaternion.LookRotation(dir);
-		}
 	}
 
-	public enum Space { World, Self }
 }
