@@ -10,9 +10,8 @@ public class UIDraggablePanel : MonoBehaviour
 	public OnDragFinished onDragFinished;
 
 	/// <summary>Widgets have no size here, so the content has no bounds to keep within the clip.</summary>
-	public bool RestrictWithinBounds(bool instant)
+	public void RestrictWithinBounds(bool inInstant)
 	{
-		return false;
 	}
 
 	/// <summary>Host control: the pointer drags the panel by inDelta, its clip staying in place, and lets go.</summary>
@@ -28,7 +27,7 @@ public class UIDraggablePanel : MonoBehaviour
 			onDragFinished();
 	}
 
-	public void UpdateScrollbars(bool recalculateBounds)
+	public void UpdateScrollbars(bool inRecalculateBounds)
 	{
 	}
 }

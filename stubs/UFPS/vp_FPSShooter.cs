@@ -1,8 +1,8 @@
 // Stand-in for the UFPS plug-in's weapon shooter (vp_FPSShooter), base of the game's weapons: a
 // clip of rounds (kept in the player's inventory, PlayerInventory.MoveAmmoToClip), a pool of
 // projectiles made from ProjectilePrefab, a reload animation and the time of the next allowed shot.
-// Fire spends a round and makes a sound the zombies hear; the firing animation's event (sent by the
-// engine) calls FireProjectile. Weapon models, recoil and muzzle flashes are not rebuilt.
+// Fire spends a round and tells the weapon's NotifyHearManager; the firing animation's event (sent by
+// the engine) calls FireProjectile. Weapon models, recoil and muzzle flashes are not rebuilt.
 using UnityEngine;
 
 public class vp_FPSShooter : MonoBehaviour
@@ -57,11 +57,11 @@ public class vp_FPSShooter : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Fills the clip with up to inAmmoCount rounds from the inventory; returns the rounds moved.
+	/// Reloads the clip; returns the rounds moved. Each weapon reloads in its own way.
 	/// </summary>
 	public virtual int Reload(int inAmmoCount)
 	{
-		return PlayerStatus.Inventory.MoveAmmoToClip(m_Weapon.m_WeaponID, inAmmoCount);
+		return 0;
 	}
 
 	/// <summary>
@@ -78,16 +78,16 @@ public class vp_FPSShooter : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sends a projectile from the weapon's position and direction.
+	/// Sends the projectile; each weapon sends its own.
 	/// </summary>
 	protected virtual void FireProjectile(bool inIsAiming)
 	{
-		if (m_BulletPool != null)
-			m_BulletPool.Acquire(transform.position, transform.rotation, true);
 	}
 
+	/// <summary>
+	/// Tells the AI of the shot's sound; each weapon tells it in its own way.
+	/// </summary>
 	protected virtual void NotifyHearManager(vp_FPSPlayer inOwner)
 	{
-		HearManager.OnSoundCreated(inOwner);
 	}
 }

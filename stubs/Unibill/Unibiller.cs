@@ -3,12 +3,9 @@
 // make it answer paid, through SetAnswersPaid.
 using System;
 
-/// <summary>A product of the store, named by its id.</summary>
+/// <summary>A product of the store.</summary>
 public class PurchasableItem
 {
-	public readonly string Id;
-
-	public PurchasableItem(string inId) { Id = inId; }
 }
 
 public static class Unibiller
@@ -26,7 +23,7 @@ public static class Unibiller
 
 	public static void initiatePurchase(string inProductId)
 	{
-		PurchasableItem item = new PurchasableItem(inProductId);
+		PurchasableItem item = new PurchasableItem();
 		Action<PurchasableItem> answer = s_AnswersPaid ? onPurchaseComplete : onPurchaseFailed;
 		if (answer != null)
 			answer(item);

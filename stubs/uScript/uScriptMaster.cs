@@ -1,5 +1,6 @@
 // Stand-in for the uScript visual-scripting runtime: the scene's master object and its global events.
 using System;
+using System.Collections;
 using UnityEngine;
 
 /// <summary>On the scene's uScript master object; the graphs find the master through LatestMaster.</summary>
@@ -21,19 +22,11 @@ public class uScript_Global : MonoBehaviour
 	public event uScriptEventHandler uScriptStart;
 	public event uScriptEventHandler uScriptLateStart;
 
-	private bool m_LateStartDone;
-
-	private void Start()
+	private IEnumerator Start()
 	{
 		if (uScriptStart != null)
 			uScriptStart(this, new EventArgs());
-	}
-
-	private void Update()
-	{
-		if (m_LateStartDone)
-			return;
-		m_LateStartDone = true;
+		yield return null;
 		if (uScriptLateStart != null)
 			uScriptLateStart(this, new EventArgs());
 	}

@@ -15,16 +15,11 @@ public class uScriptCode : MonoBehaviour
 }
 
 [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-public class FriendlyName : Attribute
+public class FriendlyNameAttribute : Attribute
 {
-	public FriendlyName(string name) { }
+	public FriendlyNameAttribute(string name) { }
 
-	public FriendlyName(string name, string description) { }
-}
-
-public class FriendlyNameAttributeAttribute : FriendlyName
-{
-	public FriendlyNameAttributeAttribute(string name, string description) : base(name, description) { }
+	public FriendlyNameAttribute(string name, string description) { }
 }
 
 [AttributeUsage(AttributeTargets.Class)]

@@ -2,7 +2,8 @@
 using System;
 using UnityEngine;
 
-/// <summary>Fires AfterDelay once the duration has passed; the graph drives it with DrivenDelay each frame.</summary>
+/// <summary>Fires AfterDelay once the duration has passed, at once for none; the graph drives it with
+/// DrivenDelay each frame.</summary>
 public class uScriptAct_Delay : uScriptLogic
 {
 	private float m_TimeLeft;
@@ -13,7 +14,7 @@ public class uScriptAct_Delay : uScriptLogic
 	public void In(float Duration)
 	{
 		m_TimeLeft = Duration;
-		m_AfterDelay = false;
+		m_AfterDelay = Duration <= 0f;
 	}
 
 	/// <summary>True while the delay counts and on the frame it fires; false after.</summary>
