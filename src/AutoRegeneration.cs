@@ -1,15 +1,13 @@
-using UnityEngine;
-
 /// <summary>
 /// Auto healing, the suit upgrade bought in the shop; kept in the saved player data.
 /// </summary>
 public static class AutoRegeneration
 {
-	const string m_EnabledKey = "AutoRegeneration";
+	const string KEY_AUTO_REGENERATION = "AutoRegeneration";
 
 	public static bool IsEnabled
 	{
-		get { return PlayerPrefs.GetInt(m_EnabledKey, 0) != 0; }
-		set { PlayerPrefs.SetInt(m_EnabledKey, value ? 1 : 0); }
+		get { return SlotManager.GetIntLocal(KEY_AUTO_REGENERATION, 0) != 0; }
+		set { SlotManager.SetIntLocal(KEY_AUTO_REGENERATION, value ? 1 : 0); }
 	}
 }

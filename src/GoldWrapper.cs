@@ -1,20 +1,18 @@
-using UnityEngine;
-
 /// <summary>
 /// The player's gold, kept in the saved player data.
 /// </summary>
 public static class GoldWrapper
 {
-	const string m_GoldKey = "Gold";
+	const string KEY_GOLD = "Gold";
 
 	public static void AddGold(int inAmount)
 	{
-		PlayerPrefs.SetInt(m_GoldKey, PlayerPrefs.GetInt(m_GoldKey, 0) + inAmount);
+		SlotManager.SetIntLocal(KEY_GOLD, SlotManager.GetIntLocal(KEY_GOLD, 0) + inAmount);
 	}
 
 	public static int GetGold()
 	{
-		return PlayerPrefs.GetInt(m_GoldKey, 0);
+		return SlotManager.GetIntLocal(KEY_GOLD, 0);
 	}
 
 	/// <summary>
@@ -25,7 +23,7 @@ public static class GoldWrapper
 		int gold = GetGold();
 		if (gold < inAmount)
 			return false;
-		PlayerPrefs.SetInt(m_GoldKey, gold - inAmount);
+		SlotManager.SetIntLocal(KEY_GOLD, gold - inAmount);
 		return true;
 	}
 }

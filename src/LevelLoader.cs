@@ -17,7 +17,7 @@ public static class LevelLoader
 	}
 
 	/// <summary>
-	/// Loads the level's scene behind the loading screen.
+	/// Loads the level's scene, with its loading screen.
 	/// </summary>
 	public static void Warp(LevelLoaderData.Levels inLevel)
 	{
@@ -34,8 +34,8 @@ public static class LevelLoader
 	}
 
 	/// <summary>
-	/// Ends the mission: the summary panel of the game HUD shows its statistics in the level's
-	/// scene, and its Continue goes on to inNextLevel.
+	/// Ends the mission: the summary panel of the game HUD is shown in the level's scene, and its
+	/// Continue goes on to inNextLevel.
 	/// </summary>
 	public static void FinishLevelAndShowStats(LevelLoaderData.Levels inNextLevel)
 	{

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// New Game Plus: the campaign played again once it is finished. Whether it is available is kept
 /// with the saved game.
@@ -10,6 +8,6 @@ public static class NewGamePlus
 
 	public static void SetAvailable(bool inAvailable)
 	{
-		PlayerPrefs.SetInt(KEY_NEW_GAME_PLUS_AVAILABLE, inAvailable ? 1 : 0);
+		SlotManager.SetIntLocal(KEY_NEW_GAME_PLUS_AVAILABLE, inAvailable ? 1 : 0);
 	}
 }

@@ -74,7 +74,7 @@ public static class PlayerStatus
 	}
 
 	/// <summary>
-	/// The characters that the player can play; none is named in these files.
+	/// The characters that the player can play; no value is used yet.
 	/// </summary>
 	public enum PlayerCharacter
 	{

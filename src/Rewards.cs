@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// The rewards for finishing levels.
 /// </summary>
@@ -11,9 +9,9 @@ public static class Rewards
 	public static void GiveGoldBarReward(LevelLoaderData.Levels inLevel)
 	{
 		string key = "GoldBarReward_" + inLevel;
-		if (PlayerPrefs.GetInt(key, 0) != 0)
+		if (SlotManager.GetIntLocal(key, 0) != 0)
 			return;
-		PlayerPrefs.SetInt(key, 1);
+		SlotManager.SetIntLocal(key, 1);
 		GoldWrapper.AddGold(1);
 	}
 }

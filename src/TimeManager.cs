@@ -37,7 +37,7 @@ public static class TimeManager
 	/// </summary>
 	public static IEnumerator WaitForSecondsPlayerCompensated(float inSeconds)
 	{
-		yield return new WaitForSeconds(inSeconds * PlayerTimeMultiplier);
+		return WaitForSecondsWorldCompensated(inSeconds);
 	}
 
 	/// <summary>

@@ -1,6 +1,7 @@
 // Stand-in for the UFPS plug-in (vp_FPSPlayer), with the game's additions: the player's hit points.
 // Setting them tells the HUD through PlayerStatus.OnHPChanged, and their fall to 0 raises
-// PlayerStatus.OnDeath. SetWeapon puts the weapon in the camera's hands (vp_FPSCamera). Movement
+// PlayerStatus.OnDeath. SetWeapon puts the weapon in the camera's hands (vp_FPSCamera) and makes it
+// the inventory's current weapon. Movement
 // and weapon models are not rebuilt.
 using UnityEngine;
 
@@ -32,11 +33,16 @@ public class vp_FPSPlayer : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Switches to the weapon inWeaponID (0 is none); the switch is not animated here.
+	/// Switches to the weapon inWeaponID (0 is none), and the inventory's current weapon to the one
+	/// of that UFPS id; the switch is not animated here.
 	/// </summary>
 	public void SetWeapon(int inWeaponID, bool inAnimated)
 	{
 		Camera.CurrentWeaponID = inWeaponID;
+		PlayerInventory inventory = GetComponent<PlayerInventory>();
+		WeaponDefs.WeaponHolder weapon = inventory != null ? inventory.m_Weapons.Find(w => w.m_UC_ID == inWeaponID) : null;
+		if (weapon != null)
+			inventory.CurrentWeapon = weapon.m_WeaponID;
 	}
 
 	/// <summary>

@@ -13,6 +13,14 @@ public class HudTests
 		player.tag = "Player";
 		m_Player = player.AddComponent<vp_FPSPlayer>();
 		m_Inventory = player.AddComponent<PlayerInventory>();
+		new GameObject("FPSCamera").AddComponent<vp_FPSCamera>().transform.parent = player.transform;
+		foreach (WeaponDefs.WeaponID id in new[] { WeaponDefs.WeaponID.ChainSaw, WeaponDefs.WeaponID.Paralyzer })
+		{
+			WeaponDefs.WeaponHolder weapon = new WeaponDefs.WeaponHolder();
+			weapon.m_WeaponID = id;
+			weapon.m_UC_ID = 1 + (int)id;
+			m_Inventory.m_Weapons.Add(weapon);
+		}
 	}
 
 	static T Widget<T>(GameObject inParent) where T : Component
@@ -128,10 +136,10 @@ public class HudTests
 		Assert.False(arms[0].enabled);
 		m_Inventory.CurrentWeaponZoomed = false;
 		Assert.True(arms[0].enabled);
-		m_Inventory.CurrentWeapon = WeaponDefs.WeaponID.ChainSaw;
+		m_Player.SetWeapon(1 + (int)WeaponDefs.WeaponID.ChainSaw, false);
 		Assert.False(arms[0].enabled);
 
-		m_Inventory.CurrentWeapon = WeaponDefs.WeaponID.Paralyzer;
+		m_Player.SetWeapon(1 + (int)WeaponDefs.WeaponID.Paralyzer, false);
 		Assert.False(arms[0].enabled);
 		Assert.True(cross.m_ParalyzerDisabled.enabled);
 		Assert.False(cross.m_ParalyzerEnabled.enabled);

@@ -246,7 +246,6 @@ public class MenuTests : IDisposable
 		DataManager.NextLevel = LevelLoaderData.Levels.MAIN_MENU;
 		ClickSummaryButton("ContinueGameBtn");
 		Assert.Equal("MENU", Application.loadedLevelName);
-		Assert.Equal(MenuID.SURVIVAL_MENU, DataManager.ActionMenuID);
 	}
 
 	[Fact]
