@@ -23,11 +23,6 @@ public static class BattleManager
 
     private static List<MonoBehaviour> m_Spawners = new List<MonoBehaviour>();
 
-    public static int SpawnerCount
-    {
-        get { return m_Spawners.Count; }
-    }
-
     public static bool IsRegistered(MonoBehaviour inSpawner)
     {
         return m_Spawners.Contains(inSpawner);

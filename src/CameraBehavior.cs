@@ -69,6 +69,8 @@ public class CameraBehavior : MonoBehaviour
 		StopAllCoroutines();
 		if (m_PlayingAnimation != null)
 			m_PlayingAnimation.Stop();
+		// playing from now, so that a stop during the opening fade ends it too
+		m_PlayingAnimation = inAnimation;
 		StartCoroutine(Play(inAnimation, inClipName, inCameraReference, inHandleFadeOutIn));
 	}
 
@@ -77,7 +79,6 @@ public class CameraBehavior : MonoBehaviour
 		if (inHandleFadeOutIn)
 			yield return StartCoroutine(Fade(0.0f, 1.0f));
 
-		m_PlayingAnimation = inAnimation;
 		m_CameraReference = inCameraReference;
 		SetCutsceneView(true);
 		inAnimation.Play(inClipName);

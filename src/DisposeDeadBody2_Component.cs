@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Clears a dead body away: m_DisposeDelay seconds after its Human dies, the body is switched off,
+/// Clears a dead body away: m_DisposeDelay seconds after its Human dies, the body is destroyed,
 /// leaving m_Particle where it lay unless m_EmitParticles was turned off (a body blown to pieces).
 /// </summary>
 public class DisposeDeadBody2_Component : MonoBehaviour
@@ -27,6 +27,6 @@ public class DisposeDeadBody2_Component : MonoBehaviour
 
 		if (m_EmitParticles && m_Particle != null)
 			Instantiate(m_Particle, transform.position, transform.rotation);
-		gameObject.SetActive(false);
+		Destroy(gameObject);
 	}
 }

@@ -66,7 +66,8 @@ public static class ObjectiveManager
 		for (int i = m_InProgress.Count - 1; i >= 0; --i)
 		{
 			List<ObjectiveHelper> helpers;
-			if (m_ValidHelpers.TryGetValue(m_InProgress[i], out helpers))
+			// helpers of a level that is gone no longer count
+			if (m_ValidHelpers.TryGetValue(m_InProgress[i], out helpers) && helpers.Exists(h => h != null))
 				return helpers;
 		}
 		return null;

@@ -224,6 +224,24 @@ public class SpawningTests : IDisposable
 	}
 
 	[Fact]
+	public void RespawnerNeverHandsOutAClearedDeadBody()
+	{
+		GameObject prefab = ZombiePrefab();
+		prefab.AddComponent<DisposeDeadBody2_Component>();
+		RespawnerGame respawner = Respawner<RespawnerGame>(prefab, new[] { SpawnPoint(15f) });
+		respawner.m_MaxAtOnce = 1;
+		respawner.gameObject.SetActive(true);
+		EngineLoop.Run(3f);
+		GameObject zombie = Active("Zombie")[0];
+
+		zombie.GetComponent<Destruction>().DoDamage(1000f, Destruction.DamageType.Killer, new Destruction.HitInfo(m_Player.gameObject, zombie, zombie.transform.position, Vector3.forward, Vector3.back));
+		EngineLoop.Run(12f);
+		Assert.True(zombie == null);
+		foreach (GameObject one in Active("Zombie"))
+			Assert.NotEqual(HumanDefs.HumanState.DeadBody, one.GetComponent<Human>().CurrentState);
+	}
+
+	[Fact]
 	public void SurvivalPresetAddsItsSpawnsAndRaisesMaxAtOnce()
 	{
 		GameObject ghoul = new GameObject("Ghoul");
