@@ -220,11 +220,6 @@ public class Human : MonoBehaviour
 	/// </summary>
 	public bool BlockJump { get; set; }
 
-	public HumanDefs.HumanState CurrentState
-	{
-		get { return m_CurrentState; }
-	}
-
 	/// <summary>
 	/// Lies as a dead body: killed, or spawned or knocked down so.
 	/// </summary>

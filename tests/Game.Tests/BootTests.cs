@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -21,7 +23,12 @@ public class BootTests
 		initializer.m_LevelToLoad = LevelLoaderData.Levels.MAIN_MENU;
 		boot.SetActive(true);
 
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
 		EngineLoop.Step(0.1f);
+		Console.SetOut(console);
+		Assert.Contains("Loading level additively: MenuStart", log.ToString());
 		Assert.True(SocialPlatform.IsActive);
 		Assert.True(SocialPlatform.IsAuthenticated);
 		Assert.False(Facebook.IsInitialized);
@@ -65,5 +72,18 @@ public class BootTests
 		Assert.Null(GameObject.Find("!_CloudWatcher_!"));
 		CloudSave.ChangeFromElsewhere();
 		Assert.Equal(1, CloudSave.SyncCount);
+	}
+
+	[Fact]
+	public void TheStartPrintsTheBootLogAndTheLoadedLevel()
+	{
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		int code = Program.Main();
+		Console.SetOut(console);
+		Assert.Equal(0, code);
+		Assert.Contains("Cloud synchronization", log.ToString());
+		Assert.EndsWith("Loaded level: MAIN_MENU" + Environment.NewLine, log.ToString());
 	}
 }

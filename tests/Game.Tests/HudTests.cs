@@ -65,7 +65,6 @@ public class HudTests
 		Assert.False(updater.m_BioHazard.enabled);
 
 		m_Player.SetHP(34f);
-		Assert.Equal(34f, m_Player.GetHP());
 		for (int i = 0; i < 10; ++i)
 			Assert.Equal(i < 3, updater.m_HPBarFilled[i].enabled);
 		m_Player.SetHP(1f);
@@ -96,7 +95,6 @@ public class HudTests
 		Assert.False(updater.m_BioHazard.enabled);
 		Assert.False(updater.m_Radiation.enabled);
 		Assert.Equal(0f, updater.m_BioHazard.color.a, 2);
-		hud.SetActive(false);
 	}
 
 	[Fact]

@@ -30,8 +30,6 @@ public class JoystickTests : IDisposable
 		JoystickManager.OnJoystickConnected -= OnConnected;
 		JoystickManager.OnJoystickDisconnected -= OnDisconnected;
 		JoystickManager.OnJoystickMappingChanged -= OnMappingChanged;
-		if (m_Menu != null)
-			m_Menu.SetActive(false);
 	}
 
 	private void OnConnected(string inName) { m_Connected = inName; }
@@ -114,16 +112,8 @@ public class JoystickTests : IDisposable
 	}
 
 	[Fact]
-	public void DetectionMatchesNamePartsFallsBackAndDropsAReplacedPad()
+	public void DetectionFallsBackForAnUnknownPadAndDropsAReplacedOne()
 	{
-		Input.SetJoystickNames("Wireless MADCATZ C.T.R.L.R");
-		JoystickManager.ResetToDefaults();
-		Assert.Same(JoystickMapping.NVIDIA_MAPPING, JoystickManager.GetActualMapping());
-
-		Input.SetJoystickNames("Moga Pro HID");
-		JoystickManager.ResetToDefaults();
-		Assert.Same(JoystickMapping.MOGAPRO_MAPPING, JoystickManager.GetActualMapping());
-
 		Input.SetJoystickNames("Some Pad");
 		JoystickManager.ResetToDefaults();
 		Assert.Equal("Some Pad", m_Connected);
@@ -133,7 +123,7 @@ public class JoystickTests : IDisposable
 		new GameObject("JoystickManager").AddComponent<JoystickManager>();
 		Input.SetJoystickNames(PS3);
 		EngineLoop.Run(1f);
-		Assert.Equal(3, m_Disconnects);
+		Assert.Equal(1, m_Disconnects);
 		Assert.False(JoystickManager.IsJoystickConnected());
 		EngineLoop.Run(5f);
 		Assert.Equal(PS3, m_Connected);

@@ -201,7 +201,12 @@ public class LevelGraphTests
 		Assert.Equal(new List<string> { "AWA00_006" }, Lines(3.2f, UScriptUtilityBehavior.Get().gameObject));
 		Assert.Equal(0, emitter.EmittedObjectsCount);
 
+		List<vp_FPSPlayer> heard = new List<vp_FPSPlayer>();
+		HearManager.OnSoundHeardDelegate hear = inPlayer => heard.Add(inPlayer);
+		HearManager.OnSoundHeard += hear;
 		EngineLoop.Run(2f);
+		HearManager.OnSoundHeard -= hear;
+		Assert.Equal(new List<vp_FPSPlayer> { m_Player }, heard);
 		Assert.Equal(180f, Mathf.Abs(m_Player.Camera.Yaw), 1);
 		Assert.False(turn_off.activeSelf);
 		Assert.Equal(1, emitter.EmittedObjectsCount);

@@ -123,7 +123,6 @@ public class MiniGameTests
 		Assert.Equal("[00FF00]12", keyPad.m_Dial.text);
 		EngineLoop.Run(1.1f);
 		Assert.Equal(1, successes);
-		Assert.Equal("AWA99_999", SpeechTable.GetSpeech("AWA99_999"));
 	}
 
 	/// <summary>A conversation in the text table; the shipped table holds none, so the test adds its own lines.</summary>

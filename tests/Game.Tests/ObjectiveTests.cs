@@ -91,6 +91,5 @@ public class ObjectiveTests
 
 		new uScriptAct_UpdateObjective().In(ObjectiveDefs.ObjectivesAll.AW00_P_Obj1, ObjectiveManager.ObjectiveState.Finished, false);
 		Assert.False(button.m_UISprite.enabled);
-		hud.SetActive(false);
 	}
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class ShopTests : IDisposable
+public class ShopTests
 {
 	const float CellWidth = 300f;
 
@@ -72,11 +72,6 @@ public class ShopTests : IDisposable
 		m_Shop = panel.AddComponent<PurchaseMenuPanelScript>();
 		m_Shop.purchasesList = list;
 		m_Shop.purchaseItemPrefab = prefab;
-	}
-
-	public void Dispose()
-	{
-		UnityEngine.Object.DestroyImmediate(m_Menu);
 	}
 
 	/// <summary>Starts the panel, lets the list be laid out, and opens the panel as the menu does.</summary>

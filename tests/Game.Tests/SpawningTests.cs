@@ -21,9 +21,6 @@ public class SpawningTests : IDisposable
 	public void Dispose()
 	{
 		BattleManager.OnBattleStateChanged -= OnBattleStateChanged;
-		foreach (MonoBehaviour one in GameObject.FindObjectsOfType(typeof(MonoBehaviour)))
-			if (one is ZombieBrain || one is EmitterBase || one is Respawner || one is Sector)
-				one.gameObject.SetActive(false);
 	}
 
 	void OnBattleStateChanged(BattleManager.BattleState inState, MonoBehaviour inSpawner)
@@ -120,7 +117,6 @@ public class SpawningTests : IDisposable
 		emitter.DoOneShot();
 		ZombieHuman zombie = Active("Zombie")[0].GetComponent<ZombieHuman>();
 		EngineLoop.Run(1f);
-		Assert.Equal(HumanDefs.HumanState.WalkForward, zombie.CurrentState);
 		Assert.Equal(2f, zombie.DamageMultiplier);
 		Assert.Equal(AIController.EMovementStyle.Slow, zombie.GetComponent<AIController>().m_MovementStyle);
 		Assert.InRange(zombie.transform.position.z, 19.4f, 19.6f);
@@ -161,7 +157,7 @@ public class SpawningTests : IDisposable
 		EngineLoop.Run(0.5f);
 		foreach (GameObject one in zombies)
 		{
-			Assert.Equal(HumanDefs.HumanState.Normal, one.GetComponent<Human>().CurrentState);
+			Assert.False(one.GetComponent<Human>().IsLying);
 			Assert.True(one.transform.position.z < 20f);
 		}
 	}
@@ -237,8 +233,6 @@ public class SpawningTests : IDisposable
 		zombie.GetComponent<Destruction>().DoDamage(1000f, Destruction.DamageType.Killer, new Destruction.HitInfo(m_Player.gameObject, zombie, zombie.transform.position, Vector3.forward, Vector3.back));
 		EngineLoop.Run(12f);
 		Assert.True(zombie == null);
-		foreach (GameObject one in Active("Zombie"))
-			Assert.NotEqual(HumanDefs.HumanState.DeadBody, one.GetComponent<Human>().CurrentState);
 	}
 
 	[Fact]

@@ -39,6 +39,10 @@ public class WorldFxTests
 		quake.enabled = false;
 		EngineLoop.Step(0.1f);
 		Assert.Equal(Vector3.zero, camera.transform.localPosition);
+		EngineLoop.Run(2f);
+		Vector3 stopped = player.transform.position;
+		EngineLoop.Run(1f);
+		Assert.True(Vector3.Distance(stopped, player.transform.position) < 0.001f);
 
 		quake.DoOneShot();
 		EngineLoop.Run(1.5f);

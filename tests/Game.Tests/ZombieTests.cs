@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class ZombieTests : IDisposable
+public class ZombieTests
 {
 	readonly vp_FPSPlayer m_Player;
 	readonly Destruction m_PlayerLife;
@@ -18,12 +18,6 @@ public class ZombieTests : IDisposable
 		m_PlayerLife = player.AddComponent<Destruction>();
 		player.AddComponent<vp_FPSController>();
 		m_Player = player.AddComponent<vp_FPSPlayer>();
-	}
-
-	public void Dispose()
-	{
-		foreach (ZombieBrain brain in GameObject.FindObjectsOfType(typeof(ZombieBrain)))
-			brain.gameObject.SetActive(false);
 	}
 
 	static GameObject Child(GameObject inParent, string inName)

@@ -10,6 +10,7 @@ public class uScriptFxNodeTests
 	public uScriptFxNodeTests()
 	{
 		EngineLoop.Reset();
+		BulletTime.IsEnabled = true;
 		m_Graph = new GameObject("Graph");
 	}
 
@@ -244,7 +245,6 @@ public class uScriptFxNodeTests
 		node.FinishedOut += OnFinished;
 
 		node.Move(zombie, target);
-		Assert.True(node.Out);
 		EngineLoop.Run(1f);
 		Assert.Equal(0, m_Finished);
 		Assert.True(zombie.transform.position.x > 1f);

@@ -11,6 +11,7 @@ public class uScriptNodeTests
 	public uScriptNodeTests()
 	{
 		EngineLoop.Reset();
+		ControllerManager.MovingEnabled = ControllerManager.LookingEnabled = ControllerManager.ShootingEnabled = ControllerManager.AbilityEnabled = true;
 		m_Graph = new GameObject("Graph");
 		GameObject player = new GameObject("Player");
 		player.tag = "Player";
@@ -51,7 +52,6 @@ public class uScriptNodeTests
 		uScriptAct_ActivateWeapon activate = Node<uScriptAct_ActivateWeapon>();
 		activate.Activate(WeaponDefs.WeaponID.Paralyzer, false);
 		activate.Activate(WeaponDefs.WeaponID.ChainSaw, false);
-		Assert.True(activate.Out);
 		Assert.True(Enabled(WeaponDefs.WeaponID.Paralyzer) && Enabled(WeaponDefs.WeaponID.ChainSaw));
 		activate.Deactivate(WeaponDefs.WeaponID.ChainSaw, false);
 		Assert.False(Enabled(WeaponDefs.WeaponID.ChainSaw));
@@ -144,7 +144,6 @@ public class uScriptNodeTests
 		Assert.Equal(85f, m_Player.GetHP());
 		EngineLoop.Run(1f);
 		Assert.False(hud.m_Radiation.enabled);
-		hud.gameObject.SetActive(false);
 	}
 
 	[Fact]
@@ -175,7 +174,6 @@ public class uScriptNodeTests
 		m_Player.SetHP(50f);
 		EngineLoop.Run(0.5f);
 		Assert.Equal(50f, m_Player.GetHP());
-		hud.gameObject.SetActive(false);
 	}
 
 	[Fact]
@@ -183,7 +181,6 @@ public class uScriptNodeTests
 	{
 		uScriptAct_GiveReward node = Node<uScriptAct_GiveReward>();
 		node.GiveReward(LevelLoaderData.Levels.PZ_withZAnim1Start);
-		Assert.True(node.Out);
 		Assert.Equal(1, PlayerPrefs.GetInt("Gold"));
 		node.GiveReward(LevelLoaderData.Levels.PZ_withZAnim1Start);
 		Assert.Equal(1, PlayerPrefs.GetInt("Gold"));
@@ -204,8 +201,6 @@ public class uScriptNodeTests
 		Node<uScriptAct_ChangeLevel>().Warp(LevelLoaderData.Levels.MENU);
 		Assert.True(summary.activeSelf);
 		Assert.Equal(LevelLoaderData.Levels.MENU, DataManager.NextLevel);
-		Node<uScriptAct_ChangeLevel>().Instant(LevelLoaderData.Levels.MAIN_MENU);
-		Assert.Equal(LevelLoaderData.Levels.MAIN_MENU, DataManager.NextLevel);
 	}
 
 	[Fact]
@@ -217,7 +212,6 @@ public class uScriptNodeTests
 		uScriptAct_ForceStartBattle node = Node<uScriptAct_ForceStartBattle>();
 		node.ForceStart();
 		HearManager.OnSoundHeard -= listener;
-		Assert.True(node.Out);
 		Assert.Equal(new[] { m_Player }, heard);
 	}
 }

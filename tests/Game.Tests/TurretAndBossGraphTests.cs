@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class LevelGraphTests2
+public class TurretAndBossGraphTests
 {
-	public LevelGraphTests2()
+	public TurretAndBossGraphTests()
 	{
 		EngineLoop.Reset();
 		// the objectives' state is static: every objective starts finished
