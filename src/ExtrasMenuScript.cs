@@ -18,7 +18,8 @@ public class ExtrasMenuScript : MonoBehaviour
 
 	public void UpdateMoney()
 	{
-		m_MoneyLbl.text = PlayerStatus.Inventory.GetMoney().ToString("$### ### ###");
+		// the menus have no player: the money is read from the saved data
+		m_MoneyLbl.text = SlotManager.GetIntLocal(PlayerInventory.KEY_MONEY, 0).ToString("$### ### ###");
 	}
 
 	public void HideWeaponLists()

@@ -21,21 +21,26 @@ public class PlayerInventory : MonoBehaviour
 	/// </summary>
 	public List<WeaponDefs.WeaponHolder> m_Weapons = new List<WeaponDefs.WeaponHolder>();
 
-	int m_Money;
+	/// <summary>
+	/// The player's money is kept with the saved data, so that it stays from level to level and the
+	/// menus can show it.
+	/// </summary>
+	public const string KEY_MONEY = "KEY_MONEY";
+
 	WeaponDefs.WeaponID m_CurrentWeapon = WeaponDefs.WeaponID.Hands;
 	bool m_CurrentWeaponCanHit = true;
 	bool m_CurrentWeaponZoomed;
 
 	public int GetMoney()
 	{
-		return m_Money;
+		return SlotManager.GetIntLocal(KEY_MONEY, 0);
 	}
 
 	public void AddMoney(int inAmount)
 	{
-		m_Money += inAmount;
+		SlotManager.SetIntLocal(KEY_MONEY, GetMoney() + inAmount);
 		if (OnMoneyChanged != null)
-			OnMoneyChanged(m_Money);
+			OnMoneyChanged(GetMoney());
 	}
 
 	/// <summary>

@@ -172,10 +172,7 @@ public class ShopTests
 		Assert.Equal(0, GoldWrapper.GetGold());
 		Assert.Equal(new[] { "PURCHASING gold_100 ShopMenu", "PURCHASED_FAILED gold_100 ShopMenu" }, Logged());
 
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		player.AddComponent<vp_FPSPlayer>();
-		player.AddComponent<PlayerInventory>().AddMoney(1234567);
+		SlotManager.SetIntLocal(PlayerInventory.KEY_MONEY, 1234567);
 		Unibiller.SetAnswersPaid(true);
 		ClickBuy();
 		Assert.Equal("PURCHASED_SUCCESS gold_100 ShopMenu", Logged().Last());
