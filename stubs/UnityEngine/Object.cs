@@ -50,11 +50,6 @@ namespace UnityEngine
 				EngineLoop.ScheduleDestroy(obj, Time.time + t);
 		}
 
-		public static void DestroyImmediate(Object obj)
-		{
-			if (!IsNull(obj))
-				EngineLoop.DestroyNow(obj);
-		}
 
 		public static void DontDestroyOnLoad(Object target)
 		{
