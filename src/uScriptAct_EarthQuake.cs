@@ -27,10 +27,11 @@ public class uScriptAct_EarthQuake : uScriptLogic
     {
         // Any current shake is stopped first, so a strength of zero or less acts as a stop.
         PlayerStatus.Player.Camera.StopEarthQuake();
+        ++m_CoroutineID;
         // To prevent continously shaking... Just do a reset and returns
         if (Strength <= 0.0f) return;
 
-        UScriptUtilityBehavior.Get().StartCoroutine(Shake(Duration, Strength, false, ++m_CoroutineID));
+        UScriptUtilityBehavior.Get().StartCoroutine(Shake(Duration, Strength, false, m_CoroutineID));
     }
 
     [FriendlyName("Shake Camera and Player")]
@@ -39,9 +40,10 @@ public class uScriptAct_EarthQuake : uScriptLogic
         float Strength)
     {
         PlayerStatus.Player.Camera.StopEarthQuake();
+        ++m_CoroutineID;
         // To prevent continously shaking... Just do a reset and returns
         if (Strength <= 0.0f) return;
-        UScriptUtilityBehavior.Get().StartCoroutine(Shake(Duration, Strength, true, ++m_CoroutineID));
+        UScriptUtilityBehavior.Get().StartCoroutine(Shake(Duration, Strength, true, m_CoroutineID));
     }
 
     [FriendlyName("Stop")]

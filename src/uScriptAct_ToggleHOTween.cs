@@ -155,6 +155,7 @@ public class uScriptAct_ToggleHOTween : uScriptLogic
                 // flips on its own state.
                 if (tween.isPaused)
                 {
+                    tween.autoKillOnComplete = false;
                     if (Reset)
                     {
                         tween.Restart();

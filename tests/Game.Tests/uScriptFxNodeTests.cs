@@ -169,6 +169,16 @@ public class uScriptFxNodeTests
 		EngineLoop.Run(1f);
 		Assert.Equal(Vector3.zero, camera.transform.localPosition);
 		Assert.True(Vector3.Distance(stopped, player.transform.position) < 0.001f);
+
+		// a strength of 0 stops a running shake of camera and player alike
+		node.Shake2(10f, 0.5f);
+		EngineLoop.Run(1f);
+		node.Shake1(1f, 0f);
+		EngineLoop.Run(2f);
+		stopped = player.transform.position;
+		EngineLoop.Run(1f);
+		Assert.Equal(Vector3.zero, camera.transform.localPosition);
+		Assert.True(Vector3.Distance(stopped, player.transform.position) < 0.001f);
 	}
 
 	[Fact]
@@ -319,6 +329,28 @@ public class uScriptFxNodeTests
 		Assert.Equal(2, toggled);
 		Assert.Equal(1, m_Finished);
 		Assert.Equal(Vector3.zero, widget.transform.position);
+	}
+
+	[Fact]
+	public void ToggleHOTweenNodePlaysACompletedTweenAgain()
+	{
+		UIWidget widget = new GameObject("Glow").AddComponent<UIWidget>();
+		widget.alpha = 0f;
+		HOTweenComponent tweens = widget.gameObject.AddComponent<HOTweenComponent>();
+		Tweener glow = HOTween.To(widget, 1f, new TweenParms().Prop("alpha", 1f));
+		glow.id = "Glow";
+		glow.Pause();
+		tweens.generatedTweeners.Add(glow);
+		Component[] target = new Component[] { tweens };
+		uScriptAct_ToggleHOTween node = Node<uScriptAct_ToggleHOTween>();
+
+		node.Toggle(target, "Glow", false);
+		EngineLoop.Run(1.5f);
+		Assert.Equal(1f, widget.alpha);
+		node.Toggle(target, "Glow", false);	// off
+		node.Toggle(target, "Glow", false);	// on again, from the start
+		EngineLoop.Run(0.5f);
+		Assert.True(widget.alpha > 0f && widget.alpha < 1f);
 	}
 
 	[Fact]
