@@ -1,6 +1,7 @@
 // Stand-in for the UFPS plug-in (vp_FPSPlayer), with the game's additions: the player's hit points.
 // Setting them tells the HUD through PlayerStatus.OnHPChanged, and their fall to 0 raises
-// PlayerStatus.OnDeath. SetWeapon puts the weapon in the camera's hands (vp_FPSCamera) and makes it
+// PlayerStatus.OnDeath. Damage that the Destruction on the player's object receives lowers them and
+// shows the HUD's hit indicator of the side it came from. SetWeapon puts the weapon in the camera's hands (vp_FPSCamera) and makes it
 // the inventory's current weapon. Movement
 // and weapon models are not rebuilt.
 using UnityEngine;
@@ -22,6 +23,27 @@ public class vp_FPSPlayer : MonoBehaviour
 		PlayerStatus.HPChanged(m_HP, m_MaxHP);
 		if (wasAlive && m_HP <= 0f)
 			PlayerStatus.Died();
+	}
+
+	void OnEnable()
+	{
+		Destruction life = GetComponent<Destruction>();
+		if (life != null)
+			life.OnDamageReceivedEvent += OnDamageReceived;
+	}
+
+	void OnDisable()
+	{
+		Destruction life = GetComponent<Destruction>();
+		if (life != null)
+			life.OnDamageReceivedEvent -= OnDamageReceived;
+	}
+
+	bool OnDamageReceived(Destruction inSender, float inDamage, Destruction.DamageType inDamageType, float inActualSP, float inActualHP, Destruction.HitInfo inSource, bool inResend)
+	{
+		SetHP(Mathf.Max(m_HP - inDamage, 0f));
+		GUISpriteManager.ShowCornerHit(transform, inSource.m_Direction);
+		return true;
 	}
 
 	/// <summary>

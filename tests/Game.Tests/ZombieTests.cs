@@ -180,18 +180,68 @@ public class ZombieTests
 	}
 
 	[Fact]
-	public void JumpAttackPushesAndDamagesItsTarget()
+	public void MeleeAndJumpBlowsLowerThePlayersHPOnTheHUDAndKillHimOnce()
 	{
+		GameObject hud = new GameObject("Status");
+		hud.SetActive(false);
+		PlayerStatusUpdater status = hud.AddComponent<PlayerStatusUpdater>();
+		status.m_HPBarFilled = new UISprite[10];
+		for (int i = 0; i < 10; ++i)
+			status.m_HPBarFilled[i] = Child(hud, "HP").AddComponent<UISprite>();
+		status.m_BioHazard = Child(hud, "BioHazard").AddComponent<UISprite>();
+		status.m_Radiation = Child(hud, "Radiation").AddComponent<UISprite>();
+		hud.SetActive(true);
+		int deaths = 0;
+		PlayerStatus.OnDeathDelegate died = () => ++deaths;
+		PlayerStatus.OnDeath += died;
 		m_Player.transform.position = new Vector3(0f, 0f, 2.5f);
 		ZombieHuman zombie = Zombie();
+		List<HumanDefs.AttackClipInfo> attacks = new List<HumanDefs.AttackClipInfo>(zombie.m_AttackClips);
 		zombie.m_AttackClips.Clear();
 		zombie.gameObject.SetActive(true);
 		EngineLoop.Step(0.02f);
 
 		zombie.GetComponent<ZombieBrain>().Notify(m_Player, IBrainEventType.Attack);
 		EngineLoop.Run(0.8f);
-		Assert.Equal(10f, m_PlayerLife.ActualHP);
+		Assert.Equal(10f, m_Player.GetHP());
 		Assert.True(m_Player.transform.position.z > 2.6f);
+		Assert.True(status.m_HPBarFilled[0].enabled);
+		Assert.False(status.m_HPBarFilled[1].enabled);
+
+		zombie.m_AttackClips.AddRange(attacks);
+		m_Player.transform.position = zombie.transform.position + new Vector3(0f, 1f, 1.2f);
+		HearManager.OnSoundCreated(m_Player);
+		EngineLoop.Run(3f);	// blows go on after the one that kills
+		PlayerStatus.OnDeath -= died;
+		Assert.Equal(0f, m_Player.GetHP());
+		Assert.False(status.m_HPBarFilled[0].enabled);
+		Assert.Equal(1, deaths);
+	}
+
+	[Fact]
+	public void BlowFromThePlayersLeftLightsTheLeftCornerForAMoment()
+	{
+		GameObject hud = new GameObject("Corners");
+		hud.SetActive(false);
+		CornerHitSprites corners = hud.AddComponent<CornerHitSprites>();
+		corners.m_Left = Child(hud, "Left").AddComponent<UISprite>();
+		corners.m_Right = Child(hud, "Right").AddComponent<UISprite>();
+		corners.m_Top = Child(hud, "Top").AddComponent<UISprite>();
+		corners.m_Bottom = Child(hud, "Bottom").AddComponent<UISprite>();
+		hud.SetActive(true);
+		m_Player.transform.position = new Vector3(0f, 1f, 1.2f);
+		m_Player.transform.rotation = Quaternion.Euler(0f, -90f, 0f);	// facing -x, the zombie on his left
+		ZombieHuman zombie = Zombie();
+		zombie.gameObject.SetActive(true);
+		EngineLoop.Step(0.02f);
+
+		HearManager.OnSoundCreated(m_Player);
+		EngineLoop.Run(0.65f);
+		Assert.Equal(80f, m_Player.GetHP());
+		Assert.True(corners.m_Left.enabled);
+		Assert.False(corners.m_Right.enabled || corners.m_Top.enabled || corners.m_Bottom.enabled);
+		EngineLoop.Run(0.6f);
+		Assert.False(corners.m_Left.enabled);
 	}
 
 	[Fact]
