@@ -40,6 +40,7 @@ public static class LevelLoader
 	public static void FinishLevelAndShowStats(LevelLoaderData.Levels inNextLevel)
 	{
 		DataManager.NextLevel = inNextLevel;
+		DailyBonus.WriteDailyBonus();
 		GameObject hud = GameObject.Find(GAME_HUD_PATH);
 		Transform summary = hud != null ? hud.transform.Find(SUMMARY_NAME) : null;
 		if (summary != null)

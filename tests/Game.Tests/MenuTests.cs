@@ -147,6 +147,17 @@ public class MenuTests : IDisposable
 		Assert.Equal(0f, DailyBonus.GetBonusModifier());
 	}
 
+	[Fact]
+	public void FinishingALevelRecordsTheDayPlayedForTheDailyBonus()
+	{
+		SlotManager.SetStringLocal(KEY_TIMESTAMP_LAST_PLAYED, DateTime.Now.AddDays(-1).ToString());
+		SlotManager.SetIntLocal(KEY_BONUS_COUNT, 2);
+		new uScriptAct_ChangeLevel().Warp(LevelLoaderData.Levels.MENU);
+		Assert.Equal(3, SlotManager.GetIntLocal(KEY_BONUS_COUNT, 0));
+		new uScriptAct_ChangeLevel().Warp(LevelLoaderData.Levels.MENU);
+		Assert.Equal(3, SlotManager.GetIntLocal(KEY_BONUS_COUNT, 0));
+	}
+
 	static DailyBonus BuildDailyBonus()
 	{
 		GameObject go = new GameObject("DailyBonus");
