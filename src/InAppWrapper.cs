@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// The game's wrapper over the app store (Unibill): the product IDs, buying a product, and the
-/// store's answer. The store is started the first time the wrapper is used.
+/// store's answer, before which a paid gold or credit pack is credited. The store is started the
+/// first time the wrapper is used.
 /// </summary>
 public static class InAppWrapper
 {
@@ -25,6 +28,18 @@ public static class InAppWrapper
 	public const string ID_3000_GOLD = "gold_3000";
 	public const string ID_10000_GOLD = "gold_10000";
 
+	/// <summary>The gold and the credits that each pack of the store gives.</summary>
+	static readonly Dictionary<string, int> GOLD_PACKS = new Dictionary<string, int>
+	{
+		{ ID_100_GOLD, 100 }, { ID_330_GOLD, 330 }, { ID_600_GOLD, 600 },
+		{ ID_1300_GOLD, 1300 }, { ID_3000_GOLD, 3000 }, { ID_10000_GOLD, 10000 }
+	};
+	static readonly Dictionary<string, int> CREDIT_PACKS = new Dictionary<string, int>
+	{
+		{ ID_100K_CREDITS, 100000 }, { ID_330K_CREDITS, 330000 }, { ID_600K_CREDITS, 600000 },
+		{ ID_1300K_CREDITS, 1300000 }, { ID_3000K_CREDITS, 3000000 }, { ID_10000K_CREDITS, 10000000 }
+	};
+
 	static InAppWrapper()
 	{
 		Unibiller.onPurchaseComplete += inItem => PurchaseAnswered(inItem, true);
@@ -44,6 +59,11 @@ public static class InAppWrapper
 
 	private static void PurchaseAnswered(PurchasableItem inItem, bool inSuccess)
 	{
+		int amount;
+		if (inSuccess && GOLD_PACKS.TryGetValue(inItem.Id, out amount))
+			GoldWrapper.AddGold(amount);
+		else if (inSuccess && CREDIT_PACKS.TryGetValue(inItem.Id, out amount))
+			SlotManager.SetIntLocal(PlayerInventory.KEY_MONEY, SlotManager.GetIntLocal(PlayerInventory.KEY_MONEY, 0) + amount);
 		if (OnPurchaseSuccess != null)
 			OnPurchaseSuccess(inItem, inSuccess);
 	}

@@ -1,11 +1,14 @@
 // Stand-in for the Unibill app-store plug-in. A billing service is not rebuilt: the store is ready
-// once initialised, and every purchase is answered at once as not paid. Only the host (a test) may
-// make it answer paid, through SetAnswersPaid.
+// once initialised, and every purchase is answered at once, with the item of the product asked for,
+// as not paid. Only the host (a test) may make it answer paid, through SetAnswersPaid.
 using System;
 
 /// <summary>A product of the store.</summary>
 public class PurchasableItem
 {
+	public string Id { get; private set; }
+
+	public PurchasableItem(string inId) { Id = inId; }
 }
 
 public static class Unibiller
@@ -23,7 +26,7 @@ public static class Unibiller
 
 	public static void initiatePurchase(string inProductId)
 	{
-		PurchasableItem item = new PurchasableItem();
+		PurchasableItem item = new PurchasableItem(inProductId);
 		Action<PurchasableItem> answer = s_AnswersPaid ? onPurchaseComplete : onPurchaseFailed;
 		if (answer != null)
 			answer(item);

@@ -181,6 +181,21 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void PaidStorePurchaseCreditsTheGoldPackOrTheCreditPack()
+	{
+		OpenShop();
+		Unibiller.SetAnswersPaid(true);
+		m_Shop.SetActiveItem(Item(9).GetComponent<PurchaseItemScript>());
+		ClickBuy();
+		Assert.Equal("330", m_ExtrasMenu.m_GoldsLbl.text);
+
+		m_Shop.SetActiveItem(Item(4).GetComponent<PurchaseItemScript>());
+		ClickBuy();
+		Assert.Equal(600000, SlotManager.GetIntLocal(PlayerInventory.KEY_MONEY, 0));
+		Assert.Equal(330, GoldWrapper.GetGold());
+	}
+
+	[Fact]
 	public void ItemsAlreadyBoughtAreLeftOutOfTheList()
 	{
 		AutoRegeneration.IsEnabled = true;
