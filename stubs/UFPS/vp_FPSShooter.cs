@@ -2,7 +2,9 @@
 // clip of rounds (kept in the player's inventory, PlayerInventory.MoveAmmoToClip), a pool of
 // projectiles made from ProjectilePrefab, a reload animation and the time of the next allowed shot.
 // Fire spends a round and tells the weapon's NotifyHearManager; the firing animation's event (sent by
-// the engine) calls FireProjectile. Weapon models, recoil and muzzle flashes are not rebuilt.
+// the engine) calls FireProjectile. Wielded (enabled), it reports its spread (ProjectileSpread) and
+// whether it can fire, again after each shot and reload. Models, recoil and muzzle flashes are not rebuilt.
+using System.Collections;
 using UnityEngine;
 
 public class vp_FPSShooter : MonoBehaviour
@@ -14,6 +16,7 @@ public class vp_FPSShooter : MonoBehaviour
 	public Animation m_AnimationObject;
 	public string m_AnimationReloadName = "Reload";
 	public float ReloadSpeed = 1f;
+	public float ProjectileSpread = 0f;	// in degrees, set per weapon
 
 	protected GameObjectPool m_BulletPool;
 	protected AnimationState m_AnimationReload;
@@ -29,6 +32,8 @@ public class vp_FPSShooter : MonoBehaviour
 
 	protected virtual void OnEnable()
 	{
+		PlayerStatus.WeaponImprecisionChanged(ProjectileSpread);
+		ReportCanHit();
 	}
 
 	protected virtual void OnDisable()
@@ -53,7 +58,27 @@ public class vp_FPSShooter : MonoBehaviour
 	/// </summary>
 	public float AmmoReloadTime
 	{
-		set { m_NextAllowedFireTime = Time.time + value; }
+		set
+		{
+			m_NextAllowedFireTime = Time.time + value;
+			StartCoroutine(ReportCanHitAfterReload());
+		}
+	}
+
+	/// <summary>
+	/// Tells the inventory whether the weapon can fire now: a round in the clip and no reload under way.
+	/// </summary>
+	void ReportCanHit()
+	{
+		PlayerStatus.Inventory.CurrentWeaponCanHit = AmmoCount > 0 && Time.time >= m_NextAllowedFireTime;
+	}
+
+	IEnumerator ReportCanHitAfterReload()
+	{
+		ReportCanHit();
+		while (Time.time < m_NextAllowedFireTime)
+			yield return null;
+		ReportCanHit();
 	}
 
 	/// <summary>
@@ -73,6 +98,7 @@ public class vp_FPSShooter : MonoBehaviour
 		if (outNeedReload || Time.time < m_NextAllowedFireTime)
 			return false;
 		AmmoCount--;
+		ReportCanHit();
 		NotifyHearManager(inOwner);
 		return true;
 	}

@@ -14,7 +14,7 @@ public class HudTests
 		m_Player = player.AddComponent<vp_FPSPlayer>();
 		m_Inventory = player.AddComponent<PlayerInventory>();
 		new GameObject("FPSCamera").AddComponent<vp_FPSCamera>().transform.parent = player.transform;
-		foreach (WeaponDefs.WeaponID id in new[] { WeaponDefs.WeaponID.ChainSaw, WeaponDefs.WeaponID.Paralyzer })
+		foreach (WeaponDefs.WeaponID id in new[] { WeaponDefs.WeaponID.ChainSaw, WeaponDefs.WeaponID.Paralyzer, WeaponDefs.WeaponID.TripMine })
 		{
 			WeaponDefs.WeaponHolder weapon = new WeaponDefs.WeaponHolder();
 			weapon.m_WeaponID = id;
@@ -97,8 +97,7 @@ public class HudTests
 		Assert.Equal(0f, updater.m_BioHazard.color.a, 2);
 	}
 
-	[Fact]
-	public void CrosshairSpreadsHidesWhenZoomedOrChainSawAndShowsParalyzerSprites()
+	CrossUpdater Crosshair()
 	{
 		GameObject cameras = new GameObject("Cameras");
 		cameras.SetActive(false);
@@ -110,16 +109,35 @@ public class HudTests
 		GameObject hud = new GameObject("Cross");
 		hud.SetActive(false);
 		CrossUpdater cross = hud.AddComponent<CrossUpdater>();
-		UISprite[] arms = { Widget<UISprite>(hud), Widget<UISprite>(hud), Widget<UISprite>(hud), Widget<UISprite>(hud) };
-		cross.m_CrossLeft = arms[0];
-		cross.m_CrossRight = arms[1];
-		cross.m_CrossUp = arms[2];
-		cross.m_CrossDown = arms[3];
+		cross.m_CrossLeft = Widget<UISprite>(hud);
+		cross.m_CrossRight = Widget<UISprite>(hud);
+		cross.m_CrossUp = Widget<UISprite>(hud);
+		cross.m_CrossDown = Widget<UISprite>(hud);
 		cross.m_ParalyzerDisabled = Widget<UISprite>(hud);
 		cross.m_ParalyzerEnabled = Widget<UISprite>(hud);
 		hud.SetActive(true);
 		EngineLoop.Step(0.02f);
 		EngineLoop.Step(0.02f);
+		return cross;
+	}
+
+	vp_FPSShooter Wield(WeaponDefs.WeaponID inID, float inSpread)
+	{
+		GameObject weapon = new GameObject(inID.ToString());
+		weapon.SetActive(false);
+		vp_FPSShooter shooter = weapon.AddComponent<vp_FPSShooter>();
+		shooter.m_Weapon.m_WeaponID = inID;
+		shooter.ProjectileSpread = inSpread;
+		m_Player.SetWeapon(1 + (int)inID, false);
+		weapon.SetActive(true);
+		return shooter;
+	}
+
+	[Fact]
+	public void CrosshairSpreadsHidesWhenZoomedOrChainSawAndShowsParalyzerSprites()
+	{
+		CrossUpdater cross = Crosshair();
+		UISprite[] arms = { cross.m_CrossLeft, cross.m_CrossRight, cross.m_CrossUp, cross.m_CrossDown };
 		foreach (UISprite arm in arms)
 			Assert.False(arm.enabled);
 
@@ -145,7 +163,29 @@ public class HudTests
 		Assert.False(cross.m_ParalyzerDisabled.enabled);
 		Assert.True(cross.m_ParalyzerEnabled.enabled);
 
-		hud.SetActive(false);
+		cross.gameObject.SetActive(false);
+		Assert.False(cross.m_ParalyzerEnabled.enabled);
+	}
+
+	[Fact]
+	public void SwitchingToAWeaponSpreadsTheCrosshairByItsSpread()
+	{
+		CrossUpdater cross = Crosshair();
+		Wield(WeaponDefs.WeaponID.TripMine, 2f);
+		Assert.True(cross.m_CrossUp.enabled);
+		Assert.Equal(150f * 720f * Mathf.Tan(2f / 180f * Mathf.PI) / 60f, cross.m_CrossRight.transform.localPosition.x, 3);
+	}
+
+	[Fact]
+	public void ParalyzerShowsReadyWhileItCanFireAndNotReadyAfterItsLastRound()
+	{
+		CrossUpdater cross = Crosshair();
+		m_Inventory.GetWeapon(WeaponDefs.WeaponID.Paralyzer).m_AmmoInClip = 1;
+		vp_FPSShooter paralyzer = Wield(WeaponDefs.WeaponID.Paralyzer, 0f);
+		Assert.True(cross.m_ParalyzerEnabled.enabled);
+		bool needReload;
+		Assert.True(paralyzer.Fire(m_Player, out needReload));
+		Assert.True(cross.m_ParalyzerDisabled.enabled);
 		Assert.False(cross.m_ParalyzerEnabled.enabled);
 	}
 

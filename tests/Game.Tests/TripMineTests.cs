@@ -63,7 +63,9 @@ public class TripMineTests
 		int shots = PlayerStatus.MissionStatistic.m_Shooting.ShotsFired;
 
 		m_Weapon.SetActive(true);
+		Assert.False(m_Inventory.CurrentWeaponCanHit);
 		EngineLoop.Run(1f);
+		Assert.True(m_Inventory.CurrentWeaponCanHit);
 		WeaponDefs.WeaponHolder mines = m_Inventory.GetWeapon(WeaponDefs.WeaponID.TripMine);
 		Assert.Equal(1, mines.m_AmmoInClip);
 		Assert.Equal(0, mines.m_Ammo);
@@ -72,6 +74,7 @@ public class TripMineTests
 		wallCollider.enabled = true;
 		EngineLoop.Step(0.1f);
 		Assert.True(Fire());
+		Assert.False(m_Inventory.CurrentWeaponCanHit);
 		EngineLoop.Step(0.1f);
 		EngineLoop.Step(0.1f);
 		Assert.False(ControllerManager.MovingEnabled || ControllerManager.LookingEnabled || ControllerManager.AbilityEnabled);
