@@ -147,7 +147,11 @@ public class PlayerStatusUpdater : MonoBehaviour
     private Tweener FlashTween(UISprite inSprite, Color inColor, float inFreq)
     {
         // Fades in from alpha 0 to the full colour over inFreq, then after 0.5 s pulses between
-        // 0.5 alpha and full, endlessly.
+        // 0.5 alpha and full, endlessly. A pending hide and the previous icon's flash are cancelled.
+        StopAllCoroutines();
+        if (m_Tweener != null)
+            m_Tweener.Kill();
+        m_BioHazard.enabled = m_Radiation.enabled = false;
         Color color = inColor;
         color.a = 0;
         inSprite.color = color;

@@ -177,6 +177,31 @@ public class uScriptNodeTests
 	}
 
 	[Fact]
+	public void ChangeHPInTimeStartedRightAfterAnotherEndedKeepsItsIcon()
+	{
+		PlayerStatusUpdater hud = StatusHud();
+		uScriptAct_ChangeHPinTime node = Node<uScriptAct_ChangeHPinTime>();
+		node.StartHP(-10f, 1f, 0f, uScriptAct_ChangeHPinTime.DamageType.BioHazard);
+		EngineLoop.Run(1.2f);
+		node.StartHP(-10f, 1f, 0f, uScriptAct_ChangeHPinTime.DamageType.BioHazard);
+		EngineLoop.Run(0.9f);
+		Assert.True(hud.m_BioHazard.enabled);
+	}
+
+	[Fact]
+	public void ChangeHPInTimeRestartedWithAnotherDamageTypeShowsOnlyTheNewIcon()
+	{
+		PlayerStatusUpdater hud = StatusHud();
+		uScriptAct_ChangeHPinTime node = Node<uScriptAct_ChangeHPinTime>();
+		node.StartHP(-10f, 10f, 0f, uScriptAct_ChangeHPinTime.DamageType.BioHazard);
+		EngineLoop.Run(1f);
+		node.StartHP(-10f, 10f, 0f, uScriptAct_ChangeHPinTime.DamageType.Radiation);
+		EngineLoop.Run(1f);
+		Assert.True(hud.m_Radiation.enabled);
+		Assert.False(hud.m_BioHazard.enabled);
+	}
+
+	[Fact]
 	public void GiveRewardAddsTheLevelsGoldBarOnce()
 	{
 		uScriptAct_GiveReward node = Node<uScriptAct_GiveReward>();
