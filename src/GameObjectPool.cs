@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// A fixed number of inactive copies of a prefab, parented under one object. Acquire hands out a
 /// copy that is not in use, or null when every copy is; a copy goes back to the pool once it is
-/// inactive again.
+/// inactive again, and a destroyed copy is replaced by a fresh one.
 /// </summary>
 public class GameObjectPool
 {
@@ -38,25 +38,36 @@ public class GameObjectPool
     }
 
     private List<GameObjectHolder> m_Holders = new List<GameObjectHolder>();
+    private GameObject m_Parent;
+    private GameObject m_Prefab;
 
     public static GameObjectPool CreatePool(int inSize, GameObject inParent, GameObject inPrefab)
     {
         GameObjectPool lPool = new GameObjectPool();
+        lPool.m_Parent = inParent;
+        lPool.m_Prefab = inPrefab;
         for (int i = 0; i < inSize; i++)
-        {
-            GameObject lCopy = (GameObject)Object.Instantiate(inPrefab);
-            lCopy.SetActive(false);
-            if (inParent != null)
-                lCopy.transform.parent = inParent.transform;
-            lPool.m_Holders.Add(new GameObjectHolder(lCopy));
-        }
+            lPool.m_Holders.Add(new GameObjectHolder(lPool.NewCopy()));
         return lPool;
+    }
+
+    private GameObject NewCopy()
+    {
+        GameObject lCopy = (GameObject)Object.Instantiate(m_Prefab);
+        lCopy.SetActive(false);
+        if (m_Parent != null)
+            lCopy.transform.parent = m_Parent.transform;
+        return lCopy;
     }
 
     public GameObjectHolder Acquire(Vector3 inPosition, Quaternion inRotation, bool inActivateNow)
     {
-        foreach (GameObjectHolder lHolder in m_Holders)
+        for (int i = 0; i < m_Holders.Count; i++)
         {
+            // A destroyed copy, e.g. a cleared dead body, is replaced by a fresh one.
+            if (m_Holders[i].GameObject == null)
+                m_Holders[i] = new GameObjectHolder(NewCopy());
+            GameObjectHolder lHolder = m_Holders[i];
             if (!lHolder.IsFree) continue;
             lHolder.GameObject.transform.position = inPosition;
             lHolder.GameObject.transform.rotation = inRotation;

@@ -81,7 +81,7 @@ public abstract class Respawner : MonoBehaviour
     }
 
     /// <summary>
-    /// The spawned objects still in play (a dead body is switched off when it is cleared away).
+    /// The spawned objects still in play (a dead body is destroyed when it is cleared away).
     /// </summary>
     protected int GetAllSpawnedObjectCount()
     {

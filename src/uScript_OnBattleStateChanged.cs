@@ -5,7 +5,9 @@ using UnityEngine;
 /// <summary>
 /// uScript event component of a battle: the battle is fought by the spawners below its object.
 /// It raises BattleStart when the first of them joins BattleManager, BattleUpdate as others come
-/// and go, and BattleEnd when the last has left; Combatants is how many are in it.
+/// and go, and BattleEnd when the last has left; Combatants is how many are in it. BattleEnd comes
+/// from LateUpdate a frame later, so that a ZombieEmitter's last spawn, which leaves in the middle
+/// of its work, and the coroutine it starts finish first.
 /// </summary>
 public class uScript_OnBattleStateChanged : MonoBehaviour
 {
@@ -26,6 +28,7 @@ public class uScript_OnBattleStateChanged : MonoBehaviour
 	public event uScriptEventHandler BattleEnd;
 	
 	private readonly List<MonoBehaviour> m_Spawners = new List<MonoBehaviour>();
+	private int m_EndFrame = -1;
 	
 	private void OnEnable()
 	{
@@ -46,14 +49,30 @@ public class uScript_OnBattleStateChanged : MonoBehaviour
 		if (BattleManager.IsRegistered(inSpawner))
 		{
 			m_Spawners.Add(inSpawner);
-			handler = m_Spawners.Count == 1 ? BattleStart : BattleUpdate;
+			// one that joins before a pending end is raised keeps the battle going
+			handler = m_Spawners.Count == 1 && m_EndFrame < 0 ? BattleStart : BattleUpdate;
+			m_EndFrame = -1;
 		}
 		else
 		{
 			m_Spawners.Remove(inSpawner);
-			handler = m_Spawners.Count == 0 ? BattleEnd : BattleUpdate;
+			if (m_Spawners.Count == 0)
+			{
+				m_EndFrame = Time.frameCount;
+				return;
+			}
+			handler = BattleUpdate;
 		}
 		if (handler != null)
 			handler(this, new BattleEventArgs(m_Spawners.Count));
+	}
+	
+	private void LateUpdate()
+	{
+		if (m_EndFrame < 0 || m_EndFrame >= Time.frameCount)
+			return;
+		m_EndFrame = -1;
+		if (BattleEnd != null)
+			BattleEnd(this, new BattleEventArgs(m_Spawners.Count));
 	}
 }

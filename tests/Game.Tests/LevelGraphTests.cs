@@ -218,6 +218,7 @@ public class LevelGraphTests
 		// the spawner's last zombie ends the battle, with no small weapon at hand
 		m_Inventory.DeactivateWeapon(WeaponDefs.WeaponID.Paralyzer);
 		emitter.DoOneShot();
+		EngineLoop.Step(0.02f);
 		Assert.Equal(new List<ObjectiveHelper> { helper }, ObjectiveManager.GetMostValidObjectiveHelpers());
 		Assert.False(graph.activeSelf);
 		Assert.True(script.activeSelf);

@@ -48,10 +48,11 @@ public class SpawningTests : IDisposable
 		return go;
 	}
 
-	static ZombieEmitter Emitter(GameObject inPrefab, int inMaxEmitted, HumanDefs.HumanState inState)
+	static ZombieEmitter Emitter(GameObject inPrefab, int inMaxEmitted, HumanDefs.HumanState inState, Transform inParent = null)
 	{
 		GameObject go = new GameObject("ZombieEmitter");
 		go.SetActive(false);
+		go.transform.parent = inParent;
 		go.transform.position = new Vector3(0f, 0f, 20f);
 		ZombieEmitter emitter = go.AddComponent<ZombieEmitter>();
 		emitter.m_ObjectsToEmit = new GameObject[] { inPrefab };
@@ -220,19 +221,42 @@ public class SpawningTests : IDisposable
 	}
 
 	[Fact]
-	public void RespawnerNeverHandsOutAClearedDeadBody()
+	public void RespawnerKeepsItsMaxAliveAsKilledZombiesAreCleared()
 	{
 		GameObject prefab = ZombiePrefab();
 		prefab.AddComponent<DisposeDeadBody2_Component>();
 		RespawnerGame respawner = Respawner<RespawnerGame>(prefab, new[] { SpawnPoint(15f) });
-		respawner.m_MaxAtOnce = 1;
+		respawner.m_MaxAtOnce = 3;
 		respawner.gameObject.SetActive(true);
-		EngineLoop.Run(3f);
-		GameObject zombie = Active("Zombie")[0];
+		EngineLoop.Run(4f);
+		for (int i = 0; i < 4; i++)
+		{
+			GameObject zombie = Active("Zombie")[0];
+			zombie.GetComponent<Destruction>().DoDamage(1000f, Destruction.DamageType.Killer, new Destruction.HitInfo(m_Player.gameObject, zombie, zombie.transform.position, Vector3.forward, Vector3.back));
+			EngineLoop.Run(12f);
+			Assert.True(zombie == null);
+			Assert.Equal(3, Active("Zombie").Count);
+		}
+	}
 
-		zombie.GetComponent<Destruction>().DoDamage(1000f, Destruction.DamageType.Killer, new Destruction.HitInfo(m_Player.gameObject, zombie, zombie.transform.position, Vector3.forward, Vector3.back));
-		EngineLoop.Run(12f);
-		Assert.True(zombie == null);
+	[Fact]
+	public void LastZombieOfABattleGetsItsEmitterSettingsBeforeTheBattleEnds()
+	{
+		GameObject battle = new GameObject("Battle");
+		List<string> events = new List<string>();
+		uScript_OnBattleStateChanged graph = battle.AddComponent<uScript_OnBattleStateChanged>();
+		graph.BattleStart += (o, e) => events.Add("Start");
+		graph.BattleEnd += (o, e) => { events.Add("End"); battle.SetActive(false); };
+		ZombieEmitter emitter = Emitter(ZombiePrefab(), 1, HumanDefs.HumanState.DeadBody, battle.transform);
+		emitter.m_MovementStyle = EmitterDefs.MovementStyle.Crawl;
+		emitter.m_DamageMultiplier = 2.5f;
+		emitter.DoOneShot();
+		EngineLoop.Run(0.1f);
+		Human zombie = Active("Zombie")[0].GetComponent<Human>();
+		Assert.Equal(2.5f, zombie.DamageMultiplier);
+		Assert.True(zombie.IsLying);
+		Assert.Equal(AIController.EMovementStyle.Slow, zombie.GetComponent<AIController>().m_MovementStyle);
+		Assert.Equal(new[] { "Start", "End" }, events);
 	}
 
 	[Fact]
