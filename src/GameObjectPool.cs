@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// A fixed number of inactive copies of a prefab, parented under one object. Acquire hands out a
 /// copy that is not in use, or null when every copy is; a copy goes back to the pool once it is
-/// inactive again, and a destroyed copy is replaced by a fresh one.
+/// inactive again or its particle system has finished playing (it is switched off then), and a
+/// destroyed copy is replaced by a fresh one.
 /// </summary>
 public class GameObjectPool
 {
@@ -12,6 +13,7 @@ public class GameObjectPool
     {
         private GameObject m_GameObject;
         private MonoBehaviour m_Monobehavior;
+        private ParticleSystem m_ParticleSystem;
         // Acquired without being activated yet: not free although inactive.
         internal bool m_Reserved;
 
@@ -19,6 +21,7 @@ public class GameObjectPool
         {
             m_GameObject = inGameObject;
             m_Monobehavior = inGameObject.GetComponent<MonoBehaviour>();
+            m_ParticleSystem = inGameObject.GetComponent<ParticleSystem>();
         }
 
         public GameObject GameObject { get { return m_GameObject; } }
@@ -28,7 +31,15 @@ public class GameObjectPool
         /// </summary>
         public MonoBehaviour Monobehavior { get { return m_Monobehavior; } }
 
-        internal bool IsFree { get { return m_GameObject != null && !m_Reserved && !m_GameObject.activeSelf; } }
+        internal bool IsFree
+        {
+            get
+            {
+                if (m_ParticleSystem != null && m_GameObject.activeSelf && !m_ParticleSystem.IsAlive())
+                    m_GameObject.SetActive(false);
+                return m_GameObject != null && !m_Reserved && !m_GameObject.activeSelf;
+            }
+        }
 
         public void Activate()
         {

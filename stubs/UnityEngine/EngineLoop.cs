@@ -187,7 +187,8 @@ namespace UnityEngine
 				c.m_Awoken = true;
 				Call(c, "Awake");
 			}
-			if (!c.m_IsDestroyed && c is Behaviour && ((Behaviour)c).m_Enabled && c.m_GameObject.activeInHierarchy)
+			// a component that is no Behaviour (e.g. a particle system) is told of its activation too
+			if (!c.m_IsDestroyed && (!(c is Behaviour) || ((Behaviour)c).m_Enabled) && c.m_GameObject.activeInHierarchy)
 				Call(c, "OnEnable");
 		}
 

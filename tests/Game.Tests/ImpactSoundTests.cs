@@ -118,4 +118,31 @@ public class ImpactSoundTests
 		crate.SendMessage("OnCollisionEnter", hit);
 		Assert.Equal(2, Object.FindObjectsOfType(typeof(AudioSource)).Length);
 	}
+
+	[Fact]
+	public void ImpactEffectsGoBackToTheirPoolOnceTheyHavePlayed()
+	{
+		GameObject prefab = Prefab("Sparks");
+		ParticleSystem system = prefab.AddComponent<ParticleSystem>();
+		system.loop = false;
+		system.duration = 1f;
+		SPTableItemPC item = AddTableItem(new AudioClip[0], prefab);
+		Collider floor = new GameObject("Floor").AddComponent<Collider>();
+		floor.gameObject.AddComponent<SPMaterialStatic_Wrapper>().m_MaterialID = SoundParticleTablePC.SoundID.Wood;
+		GameObject barrel = new GameObject("Barrel");
+		barrel.AddComponent<Rigidbody>();
+		barrel.AddComponent<SPMaterialDynamic_Wrapper>().m_MaterialID = SoundParticleTablePC.SoundID.Metal;
+		List<Vector3> points = new List<Vector3> { Vector3.zero, Vector3.one };
+		for (int i = 0; i < 6; i++)
+		{
+			barrel.SendMessage("OnCollisionEnter", new Collision(floor, Vector3.up, new[] { new ContactPoint(points[0], Vector3.up), new ContactPoint(points[1], Vector3.up) }));
+			EngineLoop.Run(0.5f);
+			List<Vector3> shown = new List<Vector3>();
+			foreach (ParticleSystem one in item.GetComponentsInChildren<ParticleSystem>(true))
+				if (one.particleCount > 0)
+					shown.Add(one.transform.position);
+			Assert.Equal(points, shown);
+			EngineLoop.Run(2.5f);
+		}
+	}
 }

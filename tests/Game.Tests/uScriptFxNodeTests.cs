@@ -262,6 +262,7 @@ public class uScriptFxNodeTests
 		ParticleEmitter emitter = fire.AddComponent<ParticleEmitter>();
 		emitter.emit = false;
 		ParticleSystem system = smoke.AddComponent<ParticleSystem>();
+		system.Stop();
 		uScriptAct_ParticlesAll node = Node<uScriptAct_ParticlesAll>();
 
 		node.StartEmitting(new GameObject[] { null, fire }, false);
