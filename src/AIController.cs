@@ -15,6 +15,7 @@ public class AIController : MonoBehaviour
 	public EMovementStyle m_MovementStyle = EMovementStyle.Jogging;
 	public float m_JoggingSpeed = 1.5f;
 	public float m_FastSpeed = 3.0f;
+	public float m_SlowSpeed = 0.5f;
 
 	public bool CanMove { get; set; }
 	public bool IsMoveBlocked { get; set; }
@@ -47,5 +48,4 @@ public class AIController : MonoBehaviour
 		CanSearch = true;
 	}
 
-	public float m_SlowSpeed = 0.5f;
 }

@@ -39,6 +39,7 @@ public class Human : MonoBehaviour
 	protected bool m_IsDeath;
 
 	private float m_AttackEndTime;
+	private bool m_SlowForced;
 
 	public bool IsJumping { get; set; }
 
@@ -261,5 +262,4 @@ public class Human : MonoBehaviour
 		m_SlowForced = true;
 	}
 
-	private bool m_SlowForced;
 }

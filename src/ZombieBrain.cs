@@ -13,6 +13,7 @@ public class ZombieBrain : MonoBehaviour
 	private Human m_Human;
 	private AIController m_AIController;
 	private Transform m_Target;
+	private bool m_IsDeadBody;
 
 	void Awake()
 	{
@@ -64,8 +65,6 @@ public class ZombieBrain : MonoBehaviour
 		else if (distance > m_JumpDistance || !m_Human.Jump(m_Target))
 			m_Human.WalkTo(m_Target.position);
 	}
-
-	private bool m_IsDeadBody;
 
 	/// <summary>
 	/// Spawned lying as a dead body: until its Human is up again it hears no sound, it only follows
