@@ -33,7 +33,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum ForceMode { Force, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+	public enum ForceMode { Impulse = 1, VelocityChange = 2, Acceleration = 5 }
 
 	public class Rigidbody : Component
 	{
@@ -45,8 +45,6 @@ namespace UnityEngine
 		{
 			velocity += mode == ForceMode.VelocityChange || mode == ForceMode.Acceleration ? force : force / mass;
 		}
-
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 
 		public void AddTorque(Vector3 torque, ForceMode mode)
 		{
@@ -69,15 +67,6 @@ namespace UnityEngine
 			float y = (position.y / Screen.height * 2f - 1f) * halfHeight;
 			return transform.position + transform.rotation * new Vector3(x, y, position.z);
 		}
-
-		public static Camera main
-		{
-			get
-			{
-				GameObject go = GameObject.FindGameObjectWithTag("MainCamera");
-				return go != null ? go.GetComponent<Camera>() : null;
-			}
-		}
 	}
 
 	public class AudioClip : Object
@@ -96,8 +85,6 @@ namespace UnityEngine
 
 		public void Play() { m_StartTime = Time.time; }
 
-		public void Stop() { m_StartTime = float.NegativeInfinity; }
-
 		public bool isPlaying
 		{
 			get { return clip != null && m_StartTime > float.NegativeInfinity && (loop || Time.time - m_StartTime < clip.length / Mathf.Max(Mathf.Abs(pitch), 0.01f)); }
@@ -115,7 +102,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
+	public enum WrapMode { Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
 
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
 
@@ -179,8 +166,6 @@ namespace UnityEngine
 			return state;
 		}
 
-		public bool Play() { return clip != null && Play(clip.name); }
-
 		public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
 
 		public bool Play(string animation, PlayMode mode)
@@ -198,8 +183,6 @@ namespace UnityEngine
 		}
 
 		public void CrossFade(string animation) { Play(animation); }
-
-		public void CrossFade(string animation, float fadeLength) { Play(animation); }
 
 		public void Blend(string animation, float targetWeight, float fadeLength)
 		{

@@ -232,7 +232,7 @@ public class SpawningTests : IDisposable
 		for (int i = 0; i < 4; i++)
 		{
 			GameObject zombie = Active("Zombie")[0];
-			zombie.GetComponent<Destruction>().DoDamage(1000f, Destruction.DamageType.Killer, new Destruction.HitInfo(m_Player.gameObject, zombie, zombie.transform.position, Vector3.forward, Vector3.back));
+			zombie.GetComponent<Destruction>().DoDamage(1000f, Destruction.DamageType.Killer, new Destruction.HitInfo(m_Player.gameObject, zombie, zombie.transform.position, Vector3.forward, -Vector3.forward));
 			EngineLoop.Run(12f);
 			Assert.True(zombie == null);
 			Assert.Equal(3, Active("Zombie").Count);

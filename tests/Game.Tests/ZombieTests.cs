@@ -60,7 +60,7 @@ public class ZombieTests
 
 	Destruction.HitInfo Shot(GameObject inTarget)
 	{
-		return new Destruction.HitInfo(m_Player.gameObject, inTarget, inTarget.transform.position, Vector3.forward, Vector3.back);
+		return new Destruction.HitInfo(m_Player.gameObject, inTarget, inTarget.transform.position, Vector3.forward, -Vector3.forward);
 	}
 
 	static int Count<T>() where T : Component
