@@ -5,6 +5,7 @@ public static class ControllerManager
 {
 	private static bool m_FreePad;
 	private static bool m_FreePadInUse;
+	private static System.Collections.Generic.Dictionary<ButtonType, Button> m_Buttons = new System.Collections.Generic.Dictionary<ButtonType, Button>();
 
 	/// <summary>
 	/// The gates of the player's controls: moving, looking, shooting and the ability button.
@@ -45,8 +46,6 @@ public static class ControllerManager
 	{
 		public UnityEngine.TouchPhase m_Phase;
 	}
-
-	private static System.Collections.Generic.Dictionary<ButtonType, Button> m_Buttons = new System.Collections.Generic.Dictionary<ButtonType, Button>();
 
 	/// <summary>
 	/// The enabled button of the type, or null.

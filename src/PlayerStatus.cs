@@ -22,6 +22,8 @@ public static class PlayerStatus
 	/// </summary>
 	public static event OnDeathDelegate OnDeath;
 
+	static MissionStatistic m_MissionStatistic = new MissionStatistic();
+
 	/// <summary>
 	/// The player of the level: the object tagged "Player".
 	/// </summary>
@@ -87,8 +89,6 @@ public static class PlayerStatus
 	{
 		get { return (LevelLoaderData.Levels)System.Enum.Parse(typeof(LevelLoaderData.Levels), Application.loadedLevelName); }
 	}
-
-	static MissionStatistic m_MissionStatistic = new MissionStatistic();
 
 	/// <summary>
 	/// The statistics of the mission being played.

@@ -4,9 +4,12 @@ using UnityEngine;
 
 public class vp_FPSCamera : MonoBehaviour
 {
-	public int CurrentWeaponID { get; set; }
-
 	float m_Yaw;
+	float m_EarthQuakeEndTime;
+	Vector2 m_EarthQuakeStrength;
+	Vector3 m_EarthQuakeOffset;
+
+	public int CurrentWeaponID { get; set; }
 
 	/// <summary>The view's turn around the up axis, in degrees (tweened by name): it turns the
 	/// player that holds the camera.</summary>
@@ -19,10 +22,6 @@ public class vp_FPSCamera : MonoBehaviour
 			(transform.parent != null ? transform.parent : transform).rotation = Quaternion.Euler(0f, value, 0f);
 		}
 	}
-
-	float m_EarthQuakeEndTime;
-	Vector2 m_EarthQuakeStrength;
-	Vector3 m_EarthQuakeOffset;
 
 	/// <summary>
 	/// An earthquake: each frame the camera stands at a random offset from its place, up to inX

@@ -16,9 +16,9 @@ public static class Unibiller
 	public static event Action<PurchasableItem> onPurchaseComplete;
 	public static event Action<PurchasableItem> onPurchaseFailed;
 
-	public static bool Initialised { get; private set; }
-
 	private static bool s_AnswersPaid;
+
+	public static bool Initialised { get; private set; }
 
 	static Unibiller() { UnityEngine.EngineLoop.OnReset(() => s_AnswersPaid = false); }
 
