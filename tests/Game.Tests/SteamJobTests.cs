@@ -52,42 +52,28 @@ public class SteamJobTests : IDisposable
 			"Arena(JobSteamLeaderBoardUpdate) True"
 		}, m_Finished);
 		Assert.Contains("Error: delegate failed", m_Log.ToString());
+		Assert.True(SteamInterface.IsAchieved("ACH_FIRST_BLOOD"));
 		Assert.Equal(100, SteamInterface.GetBestScore("Survival"));
 		// the finished first job no longer answers the later job's results
 		Assert.Equal(50, SteamInterface.GetBestScore("Arena"));
 	}
 
 	[Fact]
-	public void AchievementJobUnlocksADefinedAchievementAndFailsOnAnUnknownOne()
+	public void AchievementJobFailsOnAnUnknownAchievement()
 	{
-		JobManagerBase.AddJob(new JobSteamAchievementUpdate("ACH_FIRST_BLOOD", OnFinished));
 		JobManagerBase.AddJob(new JobSteamAchievementUpdate("ACH_UNKNOWN", OnFinished));
 
-		Assert.True(SteamInterface.IsAchieved("ACH_FIRST_BLOOD"));
-		Assert.Equal(new[]
-		{
-			"ACH_FIRST_BLOOD(JobSteamAchievementUpdate) True",
-			"ACH_UNKNOWN(JobSteamAchievementUpdate) False"
-		}, m_Finished);
+		Assert.Equal(new[] { "ACH_UNKNOWN(JobSteamAchievementUpdate) False" }, m_Finished);
 		Assert.Contains("Error: Achievement not found: ACH_UNKNOWN", m_Log.ToString());
 	}
 
 	[Fact]
-	public void LeaderBoardJobUploadsKeepingTheBestScoreAndFailsOnAnUnknownBoard()
+	public void LeaderBoardJobFailsOnAnUnknownBoard()
 	{
-		JobManagerBase.AddJob(new JobSteamLeaderBoardUpdate("Survival", 300, OnFinished));
-		JobManagerBase.AddJob(new JobSteamLeaderBoardUpdate("Survival", 200, OnFinished));
 		JobManagerBase.AddJob(new JobSteamLeaderBoardUpdate("Unknown", 10, OnFinished));
-		Assert.Null(SteamInterface.GetBestScore("Survival"));
 
 		SteamInterface.RunCallbacks();
-		Assert.Equal(300, SteamInterface.GetBestScore("Survival"));
-		Assert.Equal(new[]
-		{
-			"Survival(JobSteamLeaderBoardUpdate) True",
-			"Survival(JobSteamLeaderBoardUpdate) True",
-			"Unknown(JobSteamLeaderBoardUpdate) False"
-		}, m_Finished);
+		Assert.Equal(new[] { "Unknown(JobSteamLeaderBoardUpdate) False" }, m_Finished);
 		Assert.Contains("Error: Leaderboard not found: Unknown", m_Log.ToString());
 	}
 }
