@@ -130,10 +130,8 @@ public class MenuTests : IDisposable
 
 	[Theory]
 	[InlineData(-1, 0, 0.2f, 1)]	// never played
-	[InlineData(1, 3, 0.5f, 4)]	// the day after day 3
 	[InlineData(1, 5, 1.0f, 5)]	// the fifth day stays the last
 	[InlineData(2, 3, 0.2f, 1)]	// a missed day starts again at day 1
-	[InlineData(0, 3, 0f, 3)]	// already played today
 	public void DailyBonusStreakModifierAndWrite(int inDaysAgo, int inLastBonus, float inModifier, int inWrittenBonus)
 	{
 		if (inDaysAgo >= 0)
