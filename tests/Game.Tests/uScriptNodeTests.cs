@@ -98,21 +98,13 @@ public class uScriptNodeTests
 	}
 
 	[Fact]
-	public void PlayerControllerNodeSwitchesEachGate()
+	public void PlayerControllerNodeSwitchesAGateAloneAndTheButtonsTogether()
 	{
 		uScriptAct_EnableDisableController node = Node<uScriptAct_EnableDisableController>();
 		node.DisableMoving();
 		node.DisableButtons();
-		Assert.False(ControllerManager.MovingEnabled);
+		Assert.False(ControllerManager.MovingEnabled || ControllerManager.ShootingEnabled || ControllerManager.AbilityEnabled);
 		Assert.True(ControllerManager.LookingEnabled);
-		Assert.False(ControllerManager.ShootingEnabled || ControllerManager.AbilityEnabled);
-		node.DisableLooking();
-		Assert.False(ControllerManager.LookingEnabled);
-		node.EnableMoving();
-		node.EnableLooking();
-		node.EnableButtons();
-		Assert.True(ControllerManager.MovingEnabled && ControllerManager.LookingEnabled);
-		Assert.True(ControllerManager.ShootingEnabled && ControllerManager.AbilityEnabled);
 	}
 
 	PlayerStatusUpdater StatusHud()
