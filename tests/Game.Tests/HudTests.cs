@@ -9,11 +9,8 @@ public class HudTests
 	public HudTests()
 	{
 		EngineLoop.Reset();
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		m_Player = player.AddComponent<vp_FPSPlayer>();
-		m_Inventory = player.AddComponent<PlayerInventory>();
-		new GameObject("FPSCamera").AddComponent<vp_FPSCamera>().transform.parent = player.transform;
+		GameObject camera;
+		m_Player = TestScene.Player(out m_Inventory, out camera);
 		foreach (WeaponDefs.WeaponID id in new[] { WeaponDefs.WeaponID.ChainSaw, WeaponDefs.WeaponID.Paralyzer, WeaponDefs.WeaponID.TripMine })
 		{
 			WeaponDefs.WeaponHolder weapon = new WeaponDefs.WeaponHolder();

@@ -22,11 +22,9 @@ public class LevelGraphTests
 		BulletTime.IsEnabled = true;
 		new GameObject("_uScript").AddComponent<uScript_MasterComponent>();
 
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		m_Player = player.AddComponent<vp_FPSPlayer>();
-		m_PlayerCollider = player.AddComponent<Collider>();
-		m_Inventory = player.AddComponent<PlayerInventory>();
+		GameObject fps_camera;
+		m_Player = TestScene.Player(out m_Inventory, out fps_camera);
+		m_PlayerCollider = m_Player.gameObject.AddComponent<Collider>();
 		foreach (WeaponDefs.WeaponID id in new[] { WeaponDefs.WeaponID.Hands, WeaponDefs.WeaponID.Paralyzer, WeaponDefs.WeaponID.ChainSaw })
 		{
 			WeaponDefs.WeaponHolder weapon = new WeaponDefs.WeaponHolder();
@@ -35,9 +33,6 @@ public class LevelGraphTests
 			weapon.m_Enabled = true;
 			m_Inventory.m_Weapons.Add(weapon);
 		}
-		GameObject fps_camera = new GameObject("FPSCamera");
-		fps_camera.transform.parent = player.transform;
-		fps_camera.AddComponent<vp_FPSCamera>();
 
 		GameObject profiles = new GameObject("CameraProfileManager");
 		profiles.AddComponent<CameraProfileManager>().m_PlayerCamera = fps_camera.AddComponent<Camera>();
@@ -145,16 +140,7 @@ public class LevelGraphTests
 	[Fact]
 	public void FirstFightGraphRunsTheCutsceneForcesTheBattleAndUpdatesTheObjectives()
 	{
-		Camera hud_camera = new GameObject("HUDCamera").AddComponent<Camera>();
-		hud_camera.orthographic = true;
-		new GameObject("HUDProfiles").AddComponent<CameraProfileManager>().m_HUDCamera = hud_camera;
-		GameObject hud = new GameObject("Messages");
-		hud.SetActive(false);
-		MessageManager messages = hud.AddComponent<MessageManager>();
-		messages.m_MessageLabel = new GameObject("Message").AddComponent<UILabel>();
-		messages.m_MessageLabel.gameObject.SetActive(false);
-		messages.m_MessageLabel.transform.parent = hud.transform;
-		hud.SetActive(true);
+		GameObject hud = TestScene.Messages().gameObject;
 
 		m_Cutscene.GetComponent<Animation>().AddClip(new AnimationClip { name = "Intro", length = 5f }, "Intro");
 		GameObject trigger = new GameObject("Trigger");

@@ -12,13 +12,8 @@ public class TripMineTests
 	{
 		EngineLoop.Reset();
 		ControllerManager.MovingEnabled = ControllerManager.LookingEnabled = ControllerManager.AbilityEnabled = true;
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		m_Player = player.AddComponent<vp_FPSPlayer>();
-		m_Inventory = player.AddComponent<PlayerInventory>();
-		GameObject camera = new GameObject("FPSCamera");
-		camera.transform.parent = player.transform;
-		camera.AddComponent<vp_FPSCamera>();
+		GameObject camera;
+		m_Player = TestScene.Player(out m_Inventory, out camera);
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.Paralyzer, 1, 5));
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.ChainSaw, 2, 5));
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.TripMine, 3, 1));

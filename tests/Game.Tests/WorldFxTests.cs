@@ -8,16 +8,9 @@ public class WorldFxTests
 		EngineLoop.Reset();
 	}
 
-	static EarthQuake Quake(out vp_FPSPlayer outPlayer, out vp_FPSCamera outCamera)
+	static EarthQuake Quake(out GameObject outPlayer, out GameObject outCamera)
 	{
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		outPlayer = player.AddComponent<vp_FPSPlayer>();
-		player.AddComponent<vp_FPSController>();
-		GameObject camera = new GameObject("FPSCamera");
-		camera.tag = "MainCamera";
-		camera.transform.parent = player.transform;
-		outCamera = camera.AddComponent<vp_FPSCamera>();
+		outPlayer = TestScene.ControlledPlayer(out outCamera);
 		GameObject go = new GameObject("EarthQuake");
 		go.SetActive(false);
 		EarthQuake quake = go.AddComponent<EarthQuake>();
@@ -29,8 +22,7 @@ public class WorldFxTests
 	[Fact]
 	public void EarthQuakeShakesTheCameraAndPushesThePlayerWhileEnabledOrForItsDuration()
 	{
-		vp_FPSPlayer player;
-		vp_FPSCamera camera;
+		GameObject player, camera;
 		EarthQuake quake = Quake(out player, out camera);
 		EngineLoop.Run(1f);
 		Assert.NotEqual(Vector3.zero, camera.transform.localPosition);
@@ -54,8 +46,7 @@ public class WorldFxTests
 	[Fact]
 	public void EarthQuakeShotStartedDuringAnotherShakeKeepsTheCameraShaking()
 	{
-		vp_FPSPlayer player;
-		vp_FPSCamera camera;
+		GameObject player, camera;
 		EarthQuake quake = Quake(out player, out camera);	// enabled: shaking
 		EngineLoop.Step(0.1f);
 		quake.DoOneShot();

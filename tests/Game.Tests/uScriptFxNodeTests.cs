@@ -131,25 +131,11 @@ public class uScriptFxNodeTests
 		Assert.Equal(BulletTime.DefaultTimeScale, Time.timeScale);
 	}
 
-	/// <summary>The player with its controller and its camera.</summary>
-	static GameObject Player(out GameObject outCamera)
-	{
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		player.AddComponent<vp_FPSPlayer>();
-		player.AddComponent<vp_FPSController>();
-		outCamera = new GameObject("FPSCamera");
-		outCamera.tag = "MainCamera";
-		outCamera.transform.parent = player.transform;
-		outCamera.AddComponent<vp_FPSCamera>();
-		return player;
-	}
-
 	[Fact]
 	public void EarthQuakeNodeShakesTheCameraAndPushesThePlayerUntilStopped()
 	{
 		GameObject camera;
-		GameObject player = Player(out camera);
+		GameObject player = TestScene.ControlledPlayer(out camera);
 		uScriptAct_EarthQuake node = Node<uScriptAct_EarthQuake>();
 
 		node.Shake1(2f, 0.5f);
@@ -184,19 +170,10 @@ public class uScriptFxNodeTests
 	[Fact]
 	public void DisplayMessageNodeScrollsTheSpeechTextByItsWidgetAndFadesItOut()
 	{
-		Camera hud_camera = new GameObject("HUDCamera").AddComponent<Camera>();
-		hud_camera.orthographic = true;
-		hud_camera.orthographicSize = 1f;
-		new GameObject("CameraProfileManager").AddComponent<CameraProfileManager>().m_HUDCamera = hud_camera;
-		GameObject hud = new GameObject("Messages");
-		hud.SetActive(false);
-		MessageManager messages = hud.AddComponent<MessageManager>();
-		messages.m_MessageLabel = new GameObject("Message").AddComponent<UILabel>();
-		messages.m_MessageLabel.gameObject.SetActive(false);
-		messages.m_MessageLabel.transform.parent = hud.transform;
+		MessageManager messages = TestScene.Messages();
+		GameObject hud = messages.gameObject;
 		messages.m_MoveWidget = new GameObject("MovePad").transform;
 		messages.m_MoveWidget.position = new Vector3(-1f, -0.5f, 0f);
-		hud.SetActive(true);
 
 		Node<uScriptAct_DisplayMessage>().In("AWA00_002.T", MessageManager.Widget.Move, new Vector3(0f, 0.1f, 0f), Vector3.zero, 5f);
 		EngineLoop.Run(3.1f);
@@ -216,7 +193,7 @@ public class uScriptFxNodeTests
 	public void DoOneShotNodeCallsEveryTarget()
 	{
 		GameObject camera;
-		Player(out camera);
+		TestScene.ControlledPlayer(out camera);
 		EarthQuake quake = new GameObject("EarthQuake").AddComponent<EarthQuake>();
 		quake.enabled = false;
 		GameObject music = new GameObject("Music");

@@ -13,13 +13,8 @@ public class uScriptNodeTests
 		EngineLoop.Reset();
 		ControllerManager.MovingEnabled = ControllerManager.LookingEnabled = ControllerManager.ShootingEnabled = ControllerManager.AbilityEnabled = true;
 		m_Graph = new GameObject("Graph");
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		m_Player = player.AddComponent<vp_FPSPlayer>();
-		m_Inventory = player.AddComponent<PlayerInventory>();
-		GameObject camera = new GameObject("FPSCamera");
-		camera.transform.parent = player.transform;
-		camera.AddComponent<vp_FPSCamera>();
+		GameObject camera;
+		m_Player = TestScene.Player(out m_Inventory, out camera);
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.Hands, WeaponDefs.WeaponSize.Small, 1));
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.Paralyzer, WeaponDefs.WeaponSize.Small, 2));
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.ChainSaw, WeaponDefs.WeaponSize.Large, 3));
