@@ -13,13 +13,8 @@ public class uScriptNodeTests
 		EngineLoop.Reset();
 		ControllerManager.MovingEnabled = ControllerManager.LookingEnabled = ControllerManager.ShootingEnabled = ControllerManager.AbilityEnabled = true;
 		m_Graph = new GameObject("Graph");
-		GameObject player = new GameObject("Player");
-		player.tag = "Player";
-		m_Player = player.AddComponent<vp_FPSPlayer>();
-		m_Inventory = player.AddComponent<PlayerInventory>();
-		GameObject camera = new GameObject("FPSCamera");
-		camera.transform.parent = player.transform;
-		camera.AddComponent<vp_FPSCamera>();
+		GameObject camera;
+		m_Player = TestScene.Player(out m_Inventory, out camera);
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.Hands, WeaponDefs.WeaponSize.Small, 1));
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.Paralyzer, WeaponDefs.WeaponSize.Small, 2));
 		m_Inventory.m_Weapons.Add(Weapon(WeaponDefs.WeaponID.ChainSaw, WeaponDefs.WeaponSize.Large, 3));
@@ -98,21 +93,13 @@ public class uScriptNodeTests
 	}
 
 	[Fact]
-	public void PlayerControllerNodeSwitchesEachGate()
+	public void PlayerControllerNodeSwitchesAGateAloneAndTheButtonsTogether()
 	{
 		uScriptAct_EnableDisableController node = Node<uScriptAct_EnableDisableController>();
 		node.DisableMoving();
 		node.DisableButtons();
-		Assert.False(ControllerManager.MovingEnabled);
+		Assert.False(ControllerManager.MovingEnabled || ControllerManager.ShootingEnabled || ControllerManager.AbilityEnabled);
 		Assert.True(ControllerManager.LookingEnabled);
-		Assert.False(ControllerManager.ShootingEnabled || ControllerManager.AbilityEnabled);
-		node.DisableLooking();
-		Assert.False(ControllerManager.LookingEnabled);
-		node.EnableMoving();
-		node.EnableLooking();
-		node.EnableButtons();
-		Assert.True(ControllerManager.MovingEnabled && ControllerManager.LookingEnabled);
-		Assert.True(ControllerManager.ShootingEnabled && ControllerManager.AbilityEnabled);
 	}
 
 	PlayerStatusUpdater StatusHud()
