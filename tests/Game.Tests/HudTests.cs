@@ -49,16 +49,7 @@ public class HudTests
 	[Fact]
 	public void HPBarLightsSegmentsAndHazardIconsFadeInPulseAndHide()
 	{
-		GameObject hud = new GameObject("Status");
-		hud.SetActive(false);
-		PlayerStatusUpdater updater = hud.AddComponent<PlayerStatusUpdater>();
-		updater.m_HPBarFilled = new UISprite[10];
-		for (int i = 0; i < 10; ++i)
-			updater.m_HPBarFilled[i] = Widget<UISprite>(hud);
-		updater.m_BioHazard = Widget<UISprite>(hud);
-		updater.m_Radiation = Widget<UISprite>(hud);
-		updater.m_BioHazard.color = Color.green;
-		hud.SetActive(true);
+		PlayerStatusUpdater updater = TestScene.StatusHud();
 		Assert.False(updater.m_BioHazard.enabled);
 
 		m_Player.SetHP(34f);

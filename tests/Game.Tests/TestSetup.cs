@@ -49,4 +49,20 @@ static class TestScene
 		hud.SetActive(true);
 		return messages;
 	}
+
+	/// <summary>The HUD's player status: ten HP bar segments and the hazard icons, the biohazard one green.</summary>
+	internal static PlayerStatusUpdater StatusHud()
+	{
+		GameObject hud = new GameObject("Status");
+		hud.SetActive(false);
+		PlayerStatusUpdater updater = hud.AddComponent<PlayerStatusUpdater>();
+		updater.m_HPBarFilled = new UISprite[10];
+		for (int i = 0; i < 10; ++i)
+			updater.m_HPBarFilled[i] = new GameObject("HP").AddComponent<UISprite>();
+		updater.m_BioHazard = new GameObject("BioHazard").AddComponent<UISprite>();
+		updater.m_Radiation = new GameObject("Radiation").AddComponent<UISprite>();
+		updater.m_BioHazard.color = Color.green;
+		hud.SetActive(true);
+		return updater;
+	}
 }

@@ -182,15 +182,7 @@ public class ZombieTests
 	[Fact]
 	public void MeleeAndJumpBlowsLowerThePlayersHPOnTheHUDAndKillHimOnce()
 	{
-		GameObject hud = new GameObject("Status");
-		hud.SetActive(false);
-		PlayerStatusUpdater status = hud.AddComponent<PlayerStatusUpdater>();
-		status.m_HPBarFilled = new UISprite[10];
-		for (int i = 0; i < 10; ++i)
-			status.m_HPBarFilled[i] = Child(hud, "HP").AddComponent<UISprite>();
-		status.m_BioHazard = Child(hud, "BioHazard").AddComponent<UISprite>();
-		status.m_Radiation = Child(hud, "Radiation").AddComponent<UISprite>();
-		hud.SetActive(true);
+		PlayerStatusUpdater status = TestScene.StatusHud();
 		int deaths = 0;
 		PlayerStatus.OnDeathDelegate died = () => ++deaths;
 		PlayerStatus.OnDeath += died;

@@ -102,22 +102,10 @@ public class uScriptNodeTests
 		Assert.True(ControllerManager.LookingEnabled);
 	}
 
-	PlayerStatusUpdater StatusHud()
-	{
-		GameObject hud = new GameObject("Status");
-		hud.SetActive(false);
-		PlayerStatusUpdater updater = hud.AddComponent<PlayerStatusUpdater>();
-		updater.m_HPBarFilled = new UISprite[0];
-		updater.m_BioHazard = new GameObject("BioHazard").AddComponent<UISprite>();
-		updater.m_Radiation = new GameObject("Radiation").AddComponent<UISprite>();
-		hud.SetActive(true);
-		return updater;
-	}
-
 	[Fact]
 	public void ChangeHPInTimeDrainsToMinHPWithItsIconAndGetHPReadsIt()
 	{
-		PlayerStatusUpdater hud = StatusHud();
+		PlayerStatusUpdater hud = TestScene.StatusHud();
 		uScriptAct_ChangeHPinTime node = Node<uScriptAct_ChangeHPinTime>();
 		node.StartHP(-10f, 2f, 85f, uScriptAct_ChangeHPinTime.DamageType.Radiation);
 		EngineLoop.Run(1f);
@@ -136,7 +124,7 @@ public class uScriptNodeTests
 	[Fact]
 	public void ChangeHPInTimeStopsOnStopOrDeathAndARestartKeepsItsIcon()
 	{
-		PlayerStatusUpdater hud = StatusHud();
+		PlayerStatusUpdater hud = TestScene.StatusHud();
 		uScriptAct_ChangeHPinTime node = Node<uScriptAct_ChangeHPinTime>();
 		node.StartHP(-10f, 10f, 0f, uScriptAct_ChangeHPinTime.DamageType.BioHazard);
 		EngineLoop.Run(1f);
@@ -166,7 +154,7 @@ public class uScriptNodeTests
 	[Fact]
 	public void ChangeHPInTimeStartedRightAfterAnotherEndedKeepsItsIcon()
 	{
-		PlayerStatusUpdater hud = StatusHud();
+		PlayerStatusUpdater hud = TestScene.StatusHud();
 		uScriptAct_ChangeHPinTime node = Node<uScriptAct_ChangeHPinTime>();
 		node.StartHP(-10f, 1f, 0f, uScriptAct_ChangeHPinTime.DamageType.BioHazard);
 		EngineLoop.Run(1.2f);
@@ -178,7 +166,7 @@ public class uScriptNodeTests
 	[Fact]
 	public void ChangeHPInTimeRestartedWithAnotherDamageTypeShowsOnlyTheNewIcon()
 	{
-		PlayerStatusUpdater hud = StatusHud();
+		PlayerStatusUpdater hud = TestScene.StatusHud();
 		uScriptAct_ChangeHPinTime node = Node<uScriptAct_ChangeHPinTime>();
 		node.StartHP(-10f, 10f, 0f, uScriptAct_ChangeHPinTime.DamageType.BioHazard);
 		EngineLoop.Run(1f);
