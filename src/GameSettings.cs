@@ -4,6 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.IO;
+using System.Globalization;
 using System.Collections.Generic;
 
 public class GameSettings : MonoBehaviour
@@ -394,9 +395,8 @@ public class GameSettings : MonoBehaviour
 
     private static void ApplyGUIAnchor(Settings.GUI.Anchor inAnchor, List<Settings.GUI.Anchor> inAnchorList, bool inUserPrafs)
     {
-        // This lookup is case-sensitive while CreateAnchor matches without case, so an entry whose
-        // name differs only in case from an existing one is found by neither and gets no values.
-        Settings.GUI.Anchor nAnchor = inAnchorList.Find(a => a.m_Name == inAnchor.m_Name);
+        // Names match without case, as in CreateAnchor.
+        Settings.GUI.Anchor nAnchor = inAnchorList.Find(a => a.m_Name.ToLower() == inAnchor.m_Name.ToLower());
         if (nAnchor == null)
             return;
 
@@ -415,7 +415,7 @@ public class GameSettings : MonoBehaviour
 
     private static void ApplyGUIWidget(Settings.GUI.Widget inWidget, List<Settings.GUI.Widget> inWidgetList, bool inUserPrafs)
     {
-        Settings.GUI.Widget nWidget = inWidgetList.Find(a => a.m_Name == inWidget.m_Name);
+        Settings.GUI.Widget nWidget = inWidgetList.Find(a => a.m_Name.ToLower() == inWidget.m_Name.ToLower());
         if (nWidget == null)
             return;
 
@@ -582,19 +582,19 @@ public class GameSettings : MonoBehaviour
 
         public void ReadXml(XmlReader reader)
         {
-            // Expects a single attribute such as Value="0.5, 1"; the element's content is not
-            // read.
+            // Expects a single attribute such as Value="0.5, 1"; the element's content is
+            // skipped.
             string nValue = reader.GetAttribute("Value");
 
             SerializableVector2 nVector = Parse(nValue);
             this.x = nVector.x; this.y = nVector.y;
+            reader.Skip();
         }
 
         public void WriteXml(XmlWriter writer)
         {
-            // Written with the current culture; a locale with a comma decimal separator would
-            // produce more than two parts on reading, which Parse turns into zero.
-            writer.WriteAttributeString("Value", this.x.ToString() + ", " + this.y.ToString());
+            // Written with the invariant culture, so a comma only ever separates the two parts.
+            writer.WriteAttributeString("Value", this.x.ToString(CultureInfo.InvariantCulture) + ", " + this.y.ToString(CultureInfo.InvariantCulture));
         }
 
         public static SerializableVector2 Parse(string inValue)
@@ -606,8 +606,8 @@ public class GameSettings : MonoBehaviour
                 return SerializableVector2.zero;
 
             SerializableVector2 nVector = new SerializableVector2();
-            nVector.x = float.Parse(nValues[0].Trim());
-            nVector.y = float.Parse(nValues[1].Trim());
+            nVector.x = float.Parse(nValues[0].Trim(), CultureInfo.InvariantCulture);
+            nVector.y = float.Parse(nValues[1].Trim(), CultureInfo.InvariantCulture);
 
             return nVector;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -47,6 +48,7 @@ public class GameSettingsTests
 		SlotManager.SaveLocal("KEY_QUALITYSETTINGS", new GameSettings.Settings.Quality { m_Framerate = 15, m_VisualLOD = 1 });
 		GameSettings.Settings.GUI gui = new GameSettings.Settings.GUI();
 		gui.m_Anchors.Add(new GameSettings.Settings.GUI.Anchor { m_Name = "/BottomRight", m_RelativePosition = "-0.2, 0.3", m_RelativeScale = "3, 3" });
+		gui.m_Anchors.Add(new GameSettings.Settings.GUI.Anchor { m_Name = "/bottomleft", m_RelativePosition = "0.1, 0.2" });
 		gui.m_Widgets.Add(new GameSettings.Settings.GUI.Widget { m_Name = "/BottomRight/FireButton", m_RelativeScale = "3, 3" });
 		SlotManager.SaveLocal("KEY_GUISETTINGS", gui);
 
@@ -57,7 +59,7 @@ public class GameSettingsTests
 		Assert.Equal(600, Shader.globalMaximumLOD);
 		Assert.Equal(LODDefs.LOD.LOW, LODManager.CurrentGraphicLOD);
 		Assert.Equal(LODDefs.LOD.HIGH, LODManager.CurrentEffectLOD);
-		Assert.Equal(new Vector2(0.04f, 0.04f), m_Left.relativeOffset);
+		Assert.Equal(new Vector2(0.1f, 0.2f), m_Left.relativeOffset);
 		Assert.Equal(new Vector2(-0.2f, 0.3f), m_Right.relativeOffset);
 		Assert.Equal(new Vector3(1f, 1f, 1f), m_Right.transform.localScale);
 		Assert.Equal(new Vector3(2.5f, 2.5f, 1f), m_Pad.transform.localScale);
@@ -69,6 +71,21 @@ public class GameSettingsTests
 
 	[Fact]
 	public void SavedSettingsComeBackAndGUIDefaultsRestoreTheLayout()
+	{
+		// a comma decimal locale reads and writes the same numbers
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			SaveAndRestore();
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
+	}
+
+	private void SaveAndRestore()
 	{
 		StartHUD();
 		GameSettings.Defaults.m_InvertAim = true;
