@@ -64,6 +64,9 @@ public abstract class EmitterBaseCached : EmitterBase
         if (m_ObjectsToEmitCached.Count > 0)
         {
             lObj = m_ObjectsToEmitCached.Dequeue();
+            // The emitter may have moved since Awake.
+            lObj.transform.position = transform.position;
+            lObj.transform.rotation = transform.rotation;
             lObj.SetActive(true);
         }
         else

@@ -13,7 +13,7 @@ public class ZombieEmitter : EmitterBaseCached
     public bool m_AttackAfterSpawn = false;
     public bool m_BlockJumping = false;
 
-    private Sector m_RegisteredInSector = null;
+    private Dictionary<Human, Sector> m_RegisteredInSectors = new Dictionary<Human, Sector>();
 
     /// <summary>
     /// Registers as a spawner with BattleManager while enabled.
@@ -57,7 +57,8 @@ public class ZombieEmitter : EmitterBaseCached
     }
 
     /// <summary>
-    /// Only one renderer registration is held at a time, so the previous one is released first.
+    /// Each spawned body holds its own renderer registration; a previous one of the same body is
+    /// released first.
     /// </summary>
     private void RegisterObjectToSector(Human inHuman)
     {
@@ -69,17 +70,18 @@ public class ZombieEmitter : EmitterBaseCached
         if (lSectors.Count == 1)
         {
             // register only for single registration
-            m_RegisteredInSector = lSectors[0];
-            m_RegisteredInSector.RegisterTemporaryRenderer(inHuman.GetComponentInChildren<SkinnedMeshRenderer>());
+            m_RegisteredInSectors[inHuman] = lSectors[0];
+            lSectors[0].RegisterTemporaryRenderer(inHuman.GetComponentInChildren<SkinnedMeshRenderer>());
         }
     }
 
     private void UnregisterObjectToSector(Human inHuman)
     {
-        if (m_RegisteredInSector != null)
+        Sector lSector;
+        if (m_RegisteredInSectors.TryGetValue(inHuman, out lSector))
         {
-            m_RegisteredInSector.UnregisterTemporaryRenderer(inHuman.GetComponentInChildren<SkinnedMeshRenderer>());
-            m_RegisteredInSector = null;
+            lSector.UnregisterTemporaryRenderer(inHuman.GetComponentInChildren<SkinnedMeshRenderer>());
+            m_RegisteredInSectors.Remove(inHuman);
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -123,7 +124,10 @@ public class SpawningTests : IDisposable
 		Assert.InRange(zombie.transform.position.z, 19.4f, 19.6f);
 		Assert.False(zombie.IsJumping);
 
+		go.transform.position = new Vector3(5f, 0f, 20f);
 		emitter.DoOneShot();
+		List<GameObject> zombies = Active("Zombie");
+		Assert.Equal(5f, zombies.Find(one => one != zombie.gameObject).transform.position.x);
 		emitter.DoOneShot();
 		Assert.Equal(2, Active("Zombie").Count);
 		Assert.Equal(2, emitter.GetEmittedObjects().Count);
@@ -137,9 +141,11 @@ public class SpawningTests : IDisposable
 	{
 		GameObject sector = new GameObject("Sector");
 		sector.AddComponent<Sector>().m_Size = new Vector3(100f, 100f, 100f);
+		List<SkinnedMeshRenderer> bodies = (List<SkinnedMeshRenderer>)typeof(Sector).GetField("m_TemporaryRenderers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sector.GetComponent<Sector>());
 		ZombieEmitter emitter = Emitter(ZombiePrefab(), 2, HumanDefs.HumanState.DeadBody);
 		emitter.DoOneShot();
 		emitter.DoOneShot();
+		Assert.Equal(2, bodies.Count);
 		EngineLoop.Run(0.5f);
 		HearManager.OnSoundCreated(m_Player);
 		EngineLoop.Run(0.5f);
@@ -161,6 +167,7 @@ public class SpawningTests : IDisposable
 			Assert.False(one.GetComponent<Human>().IsLying);
 			Assert.True(one.transform.position.z < 20f);
 		}
+		Assert.Empty(bodies);
 	}
 
 	[Fact]
