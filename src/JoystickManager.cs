@@ -137,8 +137,9 @@ public class JoystickManager : MonoBehaviour
 
 		int num_of_joysticks = joystick_names.Length;
 
-		// Only the first reported pad is tracked; further pads are ignored.
-		if (m_IsJoystickConnected == false && num_of_joysticks > 0)
+		// Only the first reported pad is tracked; further pads are ignored. An empty name is the
+		// slot of an unplugged pad.
+		if (m_IsJoystickConnected == false && num_of_joysticks > 0 && joystick_names[0] != string.Empty)
 		{
 			m_IsJoystickConnected = true;
 			m_JoystickName = joystick_names[0];

@@ -109,6 +109,13 @@ public class JoystickTests : IDisposable
 		Assert.Equal(1, m_Disconnects);
 		Assert.False(JoystickManager.IsJoystickConnected());
 		Assert.Equal("Not Connected", JoystickManager.GetJoystickName());
+
+		// the engine may keep an empty name where the pad was
+		m_Connected = null;
+		Input.SetJoystickNames(string.Empty);
+		EngineLoop.Run(6f);
+		Assert.False(JoystickManager.IsJoystickConnected());
+		Assert.Null(m_Connected);
 	}
 
 	[Fact]
