@@ -22,7 +22,8 @@ public class BossHpUpdaterGUI : MonoBehaviour
 
     void OnDestroy()
     {
-        m_THIS = null;
+        if (m_THIS == this)
+            m_THIS = null;
     }
 
     public static void ShowBar(bool inEnabled)

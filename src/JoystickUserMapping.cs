@@ -230,11 +230,11 @@ public class JoystickUserMapping : MonoBehaviour
 	/// <returns>Iterator.</returns>
 	private IEnumerator ForceReposition()
 	{
+		yield return null;	// need to wait another frame to make reposition effective
+
 	    m_Grid.Reposition();
 
 		m_Panel.GetComponent<UIDraggablePanel>().UpdateScrollbars(true);
-		// The yield comes after the calls, so it only ends the coroutine a frame later.
-		yield return null;	// need to wait another frame to make reposition effective
 	}
 
 	/// <summary>

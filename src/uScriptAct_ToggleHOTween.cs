@@ -114,7 +114,7 @@ public class uScriptAct_ToggleHOTween : uScriptLogic
             }
             foreach (Tweener tween in component.generatedTweeners)
             {
-                // This loop and the one in Toggle do not skip null tweeners the way Turn On does.
+                if (tween == null) continue;
                 if (tween.id != TweenID) continue;
                 if (!tween.isPaused) tween.Pause();
                 UScriptUtilityBehavior.Get().StartCoroutine(FireOffEvent(tween.delay));
@@ -149,6 +149,7 @@ public class uScriptAct_ToggleHOTween : uScriptLogic
             }
             foreach (Tweener tween in component.generatedTweeners)
             {
+                if (tween == null) continue;
                 if (tween.id != TweenID) continue;
                 MonoBehaviour script = UScriptUtilityBehavior.Get();
                 // A paused tween is started and a playing one is paused, so each matching tween
