@@ -9,7 +9,7 @@ public class DeactivateAfterAnimation : MonoBehaviour
 
 	private void Awake()
 	{
-		m_Animation = base.animation;
+		m_Animation = animation;
 	}
 
 	private IEnumerator Start()
@@ -20,11 +20,10 @@ public class DeactivateAfterAnimation : MonoBehaviour
 		{
 			yield return null;
 		}
-		GameObject[] deactivate = m_Deactivate;
-		foreach (GameObject gameObject in deactivate)
+		foreach (GameObject target in m_Deactivate)
 		{
 			// A null entry throws, leaving later ones active.
-			gameObject.SetActive(false);
+			target.SetActive(false);
 		}
 	}
 }

@@ -23,7 +23,7 @@ public class JobManagerBase : MonoBehaviour {
         
         m_JobQueue.Remove(inJob);
 
-        if ((object)firstJob != (object)inJob)
+        if (firstJob != inJob)
         {
             Debug.LogWarning("Invalid finished job!");
         }

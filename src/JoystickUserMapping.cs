@@ -252,7 +252,7 @@ public class JoystickUserMapping : MonoBehaviour
 		// Rows are spaced one unit apart; UIGrid.Reposition lays them out afterwards.
 		new_item.transform.localPosition = inTemplatePos + Vector3.up * index;
 		new_item.transform.localRotation = Quaternion.identity;
-		new_item.transform.localScale    = Vector3.one;;
+		new_item.transform.localScale    = Vector3.one;
 		new_item.SetActive(true);
 
 		return new_item;

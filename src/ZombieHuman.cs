@@ -51,11 +51,11 @@ public class ZombieHuman : Human
 						
 			// Every Destruction part under this object reports into OnDamageReceived, so hits on
 			// any body part add to one per-frame total.
-			Destruction[] destructions = base.GetComponentsInChildren<Destruction>();
+			Destruction[] destructions = GetComponentsInChildren<Destruction>();
 			foreach (Destruction one_dest in destructions)
 				one_dest.OnDamageReceivedEvent += OnDamageReceived;
 				
-			m_CachedRenderers = base.GetComponentsInChildren<SkinnedMeshRenderer>();
+			m_CachedRenderers = GetComponentsInChildren<SkinnedMeshRenderer>();
 
 			// head explosion effect
 			m_HeadExplosion = GetComponent<OneShotParticle>();
@@ -455,7 +455,7 @@ public class ZombieHuman : Human
 			
 			// The contact radius is the zombie's x scale, compared squared against the squared
 			// distance.
-			float radius2	= base.transform.localScale.x * base.transform.localScale.x;
+			float radius2	= transform.localScale.x * transform.localScale.x;
 			
 			do
 			{
