@@ -172,9 +172,7 @@ public class DailyBonus : MonoBehaviour
         }
 
         System.DateTime result;
-        bool ok = System.DateTime.TryParse(datetime, out result);
-
-        if (!ok)
+        if (!System.DateTime.TryParse(datetime, out result))
         {
             return System.DateTime.MinValue;
         }

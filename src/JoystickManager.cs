@@ -74,7 +74,7 @@ public class JoystickManager : MonoBehaviour
 
 	public static bool IsJoystickConnected()
 	{
-		// Both must hold; the mapping is nulled by nothing shown, but a null one would make
+		// Both must hold; the mapping is null only until Awake loads it, and a null one would make
 		// GetAxisName return empty for every action.
 		return m_IsJoystickConnected && (m_JoystickMapping != null);
 	}

@@ -141,7 +141,7 @@ public class PlayerStatusUpdater : MonoBehaviour
         TweenParms parms = new TweenParms();
         parms.Prop("color", inColor, false);
         parms.Ease(EaseType.EaseInQuad);
-        return HOTween.To(inSprite, 0.5f, parms);
+        return HOTween.To(inSprite, inDuration, parms);
     }
 
     private Tweener FlashTween(UISprite inSprite, Color inColor, float inFreq)

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 
 public class RespawnerGame : Respawner
 {
+    protected Color m_Color = new Color(1.0f, 0.5f, 0.0f, 0.3f);
+
     /// <summary>
     /// Registers with BattleManager for as long as it is enabled.
     /// </summary>
-    protected Color m_Color = new Color(1.0f, 0.5f, 0.0f, 0.3f);
-
     protected override void OnEnable()
     {
         base.OnEnable();

@@ -37,7 +37,7 @@ public static class SoundParticleTablePC
     /// <summary>
     /// Square table indexed by both material ids; unregistered pairs hold null.
     /// </summary>
-    private static SoundParticleTablePC.CItem[,] m_Table = new SoundParticleTablePC.CItem[(int)SoundID.MAX, (int)SoundID.MAX];
+    private static CItem[,] m_Table = new CItem[(int)SoundID.MAX, (int)SoundID.MAX];
 
     public static void RegisterParticleAndSound(SoundID inID1, SoundID inID2, CItem inItem)
     {
@@ -72,8 +72,7 @@ public static class SoundParticleTablePC
         AudioClip[] lClips = m_Table[i, j].m_Impacts;
         if (lClips == null) return null;
         // Chooses one clip uniformly at random from the registered set.
-        AudioClip lClip = lClips[UnityEngine.Random.Range(0, lClips.Length)];
-        return lClip;
+        return lClips[UnityEngine.Random.Range(0, lClips.Length)];
     }
 
     public static CItem GetParticleItem(SoundID inID1, SoundID inID2)

@@ -28,11 +28,9 @@ public class uScriptAct_DisplayMessage : uScriptLogic
         Vector3 RelativeScreenOffsetStop,
         float Duration
         ) {
-            MonoBehaviour script = UScriptUtilityBehavior.Get();
             // The message runs in a coroutine because it has to wait for the HUD camera to be
             // ready.
-            script.StartCoroutine(ShowMessage(inSpeechID, TargetWidget, RelativeScreenOffsetStart, RelativeScreenOffsetStop, Duration));
-          
+            UScriptUtilityBehavior.Get().StartCoroutine(ShowMessage(inSpeechID, TargetWidget, RelativeScreenOffsetStart, RelativeScreenOffsetStop, Duration));
     }
 
     IEnumerator ShowMessage( 
