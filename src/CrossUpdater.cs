@@ -117,11 +117,11 @@ public class CrossUpdater : MonoBehaviour
             return;
         }
 
-        // The spread angle is in degrees; despite its name this holds the tangent, not radians.
-        float inImprecisionRad = Mathf.Tan(inImprecision / 180 * Mathf.PI);
+        // The spread angle is in degrees.
+        float imprecision_tan = Mathf.Tan(inImprecision / 180 * Mathf.PI);
         // Offset grows with screen height and shrinks with field of view, e.g. 2 degrees at 1080
         // px and 60 FOV gives about 150*1080*0.0349/60, or 94 units.
-        float x = 150 * m_ScreenMul * inImprecisionRad / CameraProfileManager.PlayerCamera.fieldOfView;
+        float x = 150 * m_ScreenMul * imprecision_tan / CameraProfileManager.PlayerCamera.fieldOfView;
 
         m_TRLeft.localPosition = -x * Vector3.right;
         m_TRRight.localPosition = +x * Vector3.right;

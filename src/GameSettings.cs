@@ -192,13 +192,13 @@ public class GameSettings : MonoBehaviour
             m_Settings = DeserializeSettings(GAME_SETTINGS_PATH + MEDRES_SETTINGS, inPathRoot, m_Settings, inShowErrors);
     }
 
-    private static Settings DeserializeSettings(string inResourcePath, string m_RootPath, Settings inSettings, bool inShowErrors)
+    private static Settings DeserializeSettings(string inResourcePath, string inRootPath, Settings inSettings, bool inShowErrors)
     {
         if (inResourcePath == null)
             return inSettings;
 
-        Settings nDefaultSettings = Deserialize<Settings>(inResourcePath);
-        if (nDefaultSettings == null)
+        Settings nFileSettings = Deserialize<Settings>(inResourcePath);
+        if (nFileSettings == null)
             return inSettings;
 
         Settings nReturn;
@@ -212,8 +212,8 @@ public class GameSettings : MonoBehaviour
         // through as 2 and returns as 3, and the unset -1 stays -1.
         nReturn.m_Quality.m_VisualLOD = PlayerPrefs.GetInt("UnityGraphicsQuality", nReturn.m_Quality.m_VisualLOD - 1) + 1;
 
-        ApplySerializedGUI(m_RootPath, nDefaultSettings.m_GUI, nReturn.m_GUI, inShowErrors, false);
-        ApplySerializedQuality(nDefaultSettings.m_Quality, nReturn.m_Quality, false);
+        ApplySerializedGUI(inRootPath, nFileSettings.m_GUI, nReturn.m_GUI, inShowErrors, false);
+        ApplySerializedQuality(nFileSettings.m_Quality, nReturn.m_Quality, false);
 
         return nReturn;
     }
@@ -378,18 +378,16 @@ public class GameSettings : MonoBehaviour
         if (inSourceSettings == null)
             return;
 
-        Settings.GUI sourceSettings         = inSourceSettings;
-        Settings.GUI destinationSettings    = inDestinationSettings;
-        foreach (Settings.GUI.Anchor nAnchor in sourceSettings.m_Anchors)
+        foreach (Settings.GUI.Anchor nAnchor in inSourceSettings.m_Anchors)
         {
-            CreateAnchor(inRootPath, nAnchor.m_Name, destinationSettings.m_Anchors, inLogErrors);
-            ApplyGUIAnchor(nAnchor, destinationSettings.m_Anchors, inUserPrafs);
+            CreateAnchor(inRootPath, nAnchor.m_Name, inDestinationSettings.m_Anchors, inLogErrors);
+            ApplyGUIAnchor(nAnchor, inDestinationSettings.m_Anchors, inUserPrafs);
         }
 
-        foreach (Settings.GUI.Widget nWidget in sourceSettings.m_Widgets)
+        foreach (Settings.GUI.Widget nWidget in inSourceSettings.m_Widgets)
         {
-            CreateWidget(inRootPath, nWidget.m_Name, destinationSettings.m_Widgets, inLogErrors);
-            ApplyGUIWidget(nWidget, destinationSettings.m_Widgets, inUserPrafs);
+            CreateWidget(inRootPath, nWidget.m_Name, inDestinationSettings.m_Widgets, inLogErrors);
+            ApplyGUIWidget(nWidget, inDestinationSettings.m_Widgets, inUserPrafs);
         }
     }
 

@@ -85,16 +85,16 @@ public class ObjectiveHelperButton : Button
 		if (m_ScaleTween != null)
 			m_ScaleTween.Kill();
 
-		Transform tmp = m_UISprite.transform;
+		Transform sprite_transform = m_UISprite.transform;
 		// The scale is reset before tweening, so a restart mid-pulse does not grow from an already
 		// enlarged size.
-		tmp.localScale = m_OriginalScale;
+		sprite_transform.localScale = m_OriginalScale;
 
 		TweenParms tween_parms = new TweenParms();
 		tween_parms.Prop("localScale", 1.2f * m_OriginalScale, false);
 		tween_parms.Ease(EaseType.EaseInOutQuad);
 		tween_parms.Loops(6, LoopType.Yoyo);
-		m_ScaleTween = HOTween.To(tmp, 0.2f, tween_parms);
+		m_ScaleTween = HOTween.To(sprite_transform, 0.2f, tween_parms);
 	}
 
 	/// <summary>

@@ -74,7 +74,8 @@ public class SPMaterialDynamicPC : SPMaterialStaticPC
 
     private void Awake()
     {
-        // Runs the base check, which disables this component when there is no rigidbody.
+        // Runs the base check, which caches the rigidbody; the component is switched on below even
+        // without one.
         base.Awake();
         m_TempGameObject = null;
         m_HaveCollision = 0;
@@ -155,10 +156,10 @@ public class SPMaterialDynamicPC : SPMaterialStaticPC
     {
         if (inPools == null || inPools.Count == 0) return;
         // Picks one of the registered pools at random, so several prefabs for a pair give variety.
-        GameObjectPool lPoolGO = inPools[Random.Range(0, inPools.Count)];
+        GameObjectPool lPool = inPools[Random.Range(0, inPools.Count)];
         // Rotates the effect so its local up follows the surface normal.
         Quaternion lRotation = Quaternion.FromToRotation(Vector3.up, inNormal);
-        GameObjectPool.GameObjectHolder lHolder = lPoolGO.Acquire(inPosition, lRotation, true);
+        GameObjectPool.GameObjectHolder lHolder = lPool.Acquire(inPosition, lRotation, true);
         lHolder.GameObject.transform.localScale = inSizeMul * Vector3.one;
     }
 

@@ -164,7 +164,7 @@ public class TripMineShooter : vp_FPSShooter
 	/// Check if player has enough ammo, then play reload anim
 	/// </summary>
 	// ------------------------------------------------------------------
-	IEnumerator HandleTripMineUsability(int inGrenadeCoroutineID)
+	IEnumerator HandleTripMineUsability(int inTripMineCoroutineID)
 	{
 		// An empty clip pulls a single round from the inventory; if none moves, the weapon is
 		// swapped away.
@@ -188,13 +188,13 @@ public class TripMineShooter : vp_FPSShooter
         TimeManager.RegisterPlayerObject(m_AnimationReload, false);
 
         // Ends at the allowed fire time or when a newer enable supersedes this run.
-        while (Time.time < m_NextAllowedFireTime && m_TripMineCoroutineID == inGrenadeCoroutineID)
+        while (Time.time < m_NextAllowedFireTime && m_TripMineCoroutineID == inTripMineCoroutineID)
 			yield return null;
 
-		if (m_TripMineCoroutineID != inGrenadeCoroutineID)
+		if (m_TripMineCoroutineID != inTripMineCoroutineID)
 			yield break;
 
-		StartCoroutine(HandleWallDetection( inGrenadeCoroutineID ));
+		StartCoroutine(HandleWallDetection( inTripMineCoroutineID ));
 	}
 
 	// ------------------------------------------------------------------
@@ -209,7 +209,7 @@ public class TripMineShooter : vp_FPSShooter
 		ControllerManager.AbilityEnabled = inEnable;
 	}
 	
-	IEnumerator HandleWallDetection( int inGrenadeCoroutineID )
+	IEnumerator HandleWallDetection( int inTripMineCoroutineID )
 	{
 		Transform camera_tr = null;
 		if (PlayerStatus.Player != null && PlayerStatus.Player.Camera != null)
@@ -217,7 +217,7 @@ public class TripMineShooter : vp_FPSShooter
 			camera_tr = PlayerStatus.Player.Camera.transform;
 		}
 		
-        while (m_TripMineCoroutineID == inGrenadeCoroutineID && camera_tr != null)
+        while (m_TripMineCoroutineID == inTripMineCoroutineID && camera_tr != null)
 		{
 			RaycastHit rhit;
 

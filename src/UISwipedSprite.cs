@@ -14,7 +14,7 @@ public class UISwipedSprite : UISlider
 
     public float m_AnimationDuration = 1f;
     protected List<TweenHolder> m_Tweeners;
-    protected Tweener m_Rotator;
+    protected Tweener m_ScaleTweener;
 
     /// <summary>
     /// Each coroutine keeps running only while its stored ID matches. Incrementing the ID ends
@@ -88,7 +88,7 @@ public class UISwipedSprite : UISlider
         {
             m_HideCoroutineID++;
             StartCoroutine(HideSprites(m_HideCoroutineID));
-            HideThump();
+            HideThumb();
         }
 
         IsPressed = false;
@@ -163,12 +163,12 @@ public class UISwipedSprite : UISlider
     {
         // Starts at 1 so the loop is entered. Each pass counts the sprites that are still visible,
         // and the loop ends when none are left or a newer show cancels it.
-        int sleepingTweenCount = 1;
+        int visibleSpriteCount = 1;
 
-        while ((sleepingTweenCount > 0) &&
+        while ((visibleSpriteCount > 0) &&
                (m_HideCoroutineID == inHideCoroutineID))
         {
-            sleepingTweenCount = 0;
+            visibleSpriteCount = 0;
             foreach (UISprite s in m_AnimatedSprites)
             {
                 if (s.enabled)
@@ -179,7 +179,7 @@ public class UISwipedSprite : UISlider
                     }
                     else
                     {
-                        sleepingTweenCount++;
+                        visibleSpriteCount++;
                     }
                 }
             }
@@ -189,7 +189,7 @@ public class UISwipedSprite : UISlider
         // we need to check if we're still showed
         if (m_HideCoroutineID == inHideCoroutineID)
         {
-            StopRotate();
+            StopScale();
             gameObject.SetActive(false);
         }
     }
@@ -232,17 +232,17 @@ public class UISwipedSprite : UISlider
         icon.color = Color.white;
 
         Transform parent = icon.transform.parent;
-        parent.transform.localScale = Vector3.one;
+        parent.localScale = Vector3.one;
         TweenParms parms = new TweenParms();
         parms.Prop("localScale", 1.3f * Vector3.one, false);
         parms.Ease(EaseType.EaseInOutQuad);
         // Incremental loops add 0.3 to the scale every 0.5 s, so the thumb keeps growing until
-        // StopRotate kills it.
+        // StopScale kills it.
         parms.Loops(-1, LoopType.Incremental);
-        m_Rotator = HOTween.To(parent.transform, 0.5f * TimeManager.WorldTimeScale, parms);
+        m_ScaleTweener = HOTween.To(parent, 0.5f * TimeManager.WorldTimeScale, parms);
     }
 
-    private void HideThump()
+    private void HideThumb()
     {
         UISprite icon = thumb.GetComponentInChildren<UISprite>();
 
@@ -254,11 +254,11 @@ public class UISwipedSprite : UISlider
         HOTween.To(icon, dur, parms);
     }
 
-    private void StopRotate()
+    private void StopScale()
     {
-        if (m_Rotator != null)
+        if (m_ScaleTweener != null)
         {
-            m_Rotator.Kill();
+            m_ScaleTweener.Kill();
         }
     }
 

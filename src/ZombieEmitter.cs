@@ -156,10 +156,10 @@ public class ZombieEmitter : EmitterBaseCached
                 lBrain.Notify(PlayerStatus.Player, IBrainEventType.Attack);
             }
 
-            BehaviorStandUP lZS = lHuman.GetComponent<BehaviorStandUP>();
-            if (lZS != null)
+            BehaviorStandUP lStandUp = lHuman.GetComponent<BehaviorStandUP>();
+            if (lStandUp != null)
             {
-                lZS.BlockStandUp(m_BlockStandUpTime);
+                lStandUp.BlockStandUp(m_BlockStandUpTime);
             }
         }
     }

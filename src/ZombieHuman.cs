@@ -249,10 +249,10 @@ public class ZombieHuman : Human
 				
 				if (m_DamageReceivedFrom == PlayerStatus.Player.gameObject)
 				{
-					float radius2 = (m_DamageReceivedFrom.transform.position - m_Transform.position).sqrMagnitude;
+					float dist2 = (m_DamageReceivedFrom.transform.position - m_Transform.position).sqrMagnitude;
 					// Squared distance limit is 2.25 / 0.4 = 5.625, so the player must be within
 					// about 2.37 units.
-					if (radius2 < (1.5f * 1.5f) * (1 / 0.4f))
+					if (dist2 < (1.5f * 1.5f) * (1 / 0.4f))
 					{
 						float amount = m_DamageReceived / 100f;
 						// Example: 100 damage gives amount 1, so 2 splashes. The count is always
@@ -287,9 +287,9 @@ public class ZombieHuman : Human
 				for (int i = 0; i < m_CachedRenderers.Length; i++)
 				    m_CachedRenderers[i].enabled = false;
 				    				
-				DisposeDeadBody2_Component kinematicComp = GetComponent<DisposeDeadBody2_Component>();
-				if (kinematicComp != null)
-					kinematicComp.m_EmitParticles = false;
+				DisposeDeadBody2_Component dispose_body = GetComponent<DisposeDeadBody2_Component>();
+				if (dispose_body != null)
+					dispose_body.m_EmitParticles = false;
 			}
 		}
 		
@@ -469,13 +469,13 @@ public class ZombieHuman : Human
 					dir.y = 0.1f;
 					dir.Normalize();
 
-					SoundParticleTablePC.SoundID damage_type = SoundParticleTablePC.SoundID.Default;
+					SoundParticleTablePC.SoundID hit_material = SoundParticleTablePC.SoundID.Default;
 					vp_FPSPlayer player = target.GetComponent<vp_FPSPlayer>();
 					if (player != null)
 					{
 						player.Controller.AddForce(dir * force);
 						
-						damage_type = SoundParticleTablePC.SoundID.Blood;
+						hit_material = SoundParticleTablePC.SoundID.Blood;
 					}
 					
 					Destruction.HitInfo hit_info = new Destruction.HitInfo(
@@ -490,7 +490,7 @@ public class ZombieHuman : Human
 
 					AudioSource impact_sound = SPMaterialDynamicPC.PlaySoundImpact(
 						SoundParticleTablePC.SoundID.Melee , 
-						damage_type, 
+						hit_material, 
 						target.position, 
 						1.0f, 
 						1.0f);

@@ -62,7 +62,7 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
         if (PlayerStatus.Player == null)
             return;
 
-        UScriptUtilityBehavior.Get().StartCoroutine(HandlePHChange(++m_CoroutineID));
+        UScriptUtilityBehavior.Get().StartCoroutine(HandleHPChange(++m_CoroutineID));
     }
 
 
@@ -81,7 +81,7 @@ public class uScriptAct_ChangeHPinTime : uScriptLogic
         StopAll();
 	}
 
-    IEnumerator HandlePHChange( int inCoroutineID )
+    IEnumerator HandleHPChange( int inCoroutineID )
     {
         // A death during the effect stops it, and the handler is removed again when the loop ends.
         PlayerStatus.OnDeath += new PlayerStatus.OnDeathDelegate(OnDeath);
