@@ -22,7 +22,7 @@ public class CornerHitSprites : MonoBehaviour
 
     void Awake()
     {
-        // All four start hidden; they are only registered here, not shown.
+        // All four start hidden.
         m_Left.enabled = false;
         m_Right.enabled = false;
         m_Top.enabled = false;

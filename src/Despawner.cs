@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// A despawn marker placed in a scene (through Despawner_Wrapper); the scripts use none of its
-/// members.
+/// A despawn marker placed in a scene (through Despawner_Wrapper).
 /// </summary>
 public class Despawner : MonoBehaviour
 {

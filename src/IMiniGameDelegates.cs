@@ -1,5 +1,5 @@
 /// <summary>
-/// The delegates of the mini-game events (a class, since it holds the delegate types).
+/// The delegates of the mini-game events.
 /// </summary>
 public static class IMiniGameDelegates
 {

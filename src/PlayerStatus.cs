@@ -76,7 +76,7 @@ public static class PlayerStatus
 	}
 
 	/// <summary>
-	/// The characters that the player can play; no value is used yet.
+	/// The characters that the player can play.
 	/// </summary>
 	public enum PlayerCharacter
 	{

@@ -501,8 +501,7 @@ public class Script_AW00_01 : uScriptLogic
         SyncUnityHooks();
         // Awake, OnEnable, Start is the order Unity calls these. OnEnable has already bound the
         // trigger and set this flag, so SyncUnityHooks here sees `m_RegisteredForEvents` true and
-        // an unchanged Trigger, and does not subscribe a second time. Setting the flag before the
-        // call would stop OnEnable from doing the first full bind.
+        // an unchanged Trigger, and does not subscribe a second time.
         m_RegisteredForEvents = true;
     }
 
@@ -757,9 +756,9 @@ public class Script_AW00_01 : uScriptLogic
     {
        // The list is only a fresh copy of EntityToDisable. Duplicates and null entries are passed
        // on as they are, and the shared inTarget_3 field is overwritten on every call.
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageOnEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageOnEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageOnEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         // inToChildren is true, so the event also reaches the children of each target. The
         // objective update runs only on Out.
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageOnEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
@@ -772,9 +771,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_SendMessageOffEvent_3()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageOffEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageOffEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageOffEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageOffEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
         bool test_3 = logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.Out;
         if (test_3 == true)
@@ -785,9 +784,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_SendMessageToggleEvent_3()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageToggleEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageToggleEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageToggleEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageToggleEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
         bool test_3 = logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.Out;
         if (test_3 == true)
@@ -798,9 +797,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_SendMessageOneShotEvent_3()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageOneShotEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageOneShotEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageOneShotEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageOneShotEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
         bool test_3 = logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.Out;
         if (test_3 == true)
@@ -811,9 +810,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_SendMessageTriggerEnterEvent_3()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageTriggerEnterEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageTriggerEnterEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageTriggerEnterEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageTriggerEnterEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
         bool test_3 = logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.Out;
         if (test_3 == true)
@@ -824,9 +823,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_SendMessageTriggerLeaveEvent_3()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageTriggerLeaveEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageTriggerLeaveEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageTriggerLeaveEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageTriggerLeaveEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
         bool test_3 = logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.Out;
         if (test_3 == true)
@@ -837,9 +836,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_SendMessageEnableEvent_3()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageEnableEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageEnableEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageEnableEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageEnableEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
         bool test_3 = logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.Out;
         if (test_3 == true)
@@ -850,9 +849,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_SendMessageDisableEvent_3()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_SendMessageDisableEvent_3 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_SendMessageDisableEvent_3.AddRange(EntityToDisable);
-       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = l_distinct_SendMessageDisableEvent_3.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(EntityToDisable);
+       logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3 = list.ToArray();
         logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.SendMessageDisableEvent(logic_uScriptAct_SendBehaviorEventToTarget_inTarget_3, logic_uScriptAct_SendBehaviorEventToTarget_inToChildren_3);
         bool test_3 = logic_uScriptAct_SendBehaviorEventToTarget_uScriptAct_SendBehaviorEventToTarget_3.Out;
         if (test_3 == true)
@@ -875,10 +874,10 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_TurnOn_5()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_TurnOn_5 = new System.Collections.Generic.List<GameObject>();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
        // Scripts is copied in the same way, with nothing filtered.
-       l_distinct_TurnOn_5.AddRange(Scripts);
-       logic_uScriptAct_ToggleGameObject_Target_5 = l_distinct_TurnOn_5.ToArray();
+       list.AddRange(Scripts);
+       logic_uScriptAct_ToggleGameObject_Target_5 = list.ToArray();
         // DeactivateChildren is true, so the children of each object in Scripts are affected too.
         // The behaviour event is sent only if the toggle reports Out.
         logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_5.TurnOn(logic_uScriptAct_ToggleGameObject_Target_5, logic_uScriptAct_ToggleGameObject_DeactivateChildren_5);
@@ -892,9 +891,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_TurnOff_5()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_TurnOff_5 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_TurnOff_5.AddRange(Scripts);
-       logic_uScriptAct_ToggleGameObject_Target_5 = l_distinct_TurnOff_5.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(Scripts);
+       logic_uScriptAct_ToggleGameObject_Target_5 = list.ToArray();
         logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_5.TurnOff(logic_uScriptAct_ToggleGameObject_Target_5, logic_uScriptAct_ToggleGameObject_DeactivateChildren_5);
         bool test_5 = logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_5.Out;
         if (test_5 == true)
@@ -905,9 +904,9 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_Toggle_5()
     {
-       System.Collections.Generic.List<GameObject> l_distinct_Toggle_5 = new System.Collections.Generic.List<GameObject>();
-       l_distinct_Toggle_5.AddRange(Scripts);
-       logic_uScriptAct_ToggleGameObject_Target_5 = l_distinct_Toggle_5.ToArray();
+       System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
+       list.AddRange(Scripts);
+       logic_uScriptAct_ToggleGameObject_Target_5 = list.ToArray();
         logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_5.Toggle(logic_uScriptAct_ToggleGameObject_Target_5, logic_uScriptAct_ToggleGameObject_DeactivateChildren_5);
         bool test_5 = logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_5.Out;
         if (test_5 == true)
@@ -1120,7 +1119,7 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_In_21()
     {
-        System.Collections.Generic.List<GameObject> l_distinct_In_21 = new System.Collections.Generic.List<GameObject>();
+        System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
         if ((AnimSoundParticleSpawner_previous != AnimSoundParticleSpawner)
              ||
                 !m_RegisteredForEvents)
@@ -1129,8 +1128,8 @@ public class Script_AW00_01 : uScriptLogic
         }
         // AnimSoundParticleSpawner is added even when it is null. The target array always has
         // exactly one entry.
-        l_distinct_In_21.Add(AnimSoundParticleSpawner);
-        logic_uScriptAct_SetGameObjectPosition_Target_21 = l_distinct_In_21.ToArray();
+        list.Add(AnimSoundParticleSpawner);
+        logic_uScriptAct_SetGameObjectPosition_Target_21 = list.ToArray();
         logic_uScriptAct_SetGameObjectPosition_Position_21 = local_23_UnityEngine_Vector3;
         // AsOffset is false, so the position is applied as is. GetLocal was false in Relay_In_22,
         // so it is a world position.
@@ -1236,9 +1235,10 @@ public class Script_AW00_01 : uScriptLogic
 
     void Relay_FinishedPlaying_31()
     {
-        // When 031 finishes, the 5-second delay 11 starts again, and that delay leads back to
-        // speech 10. So 10 and 31 keep alternating with 5 s gaps for as long as each speech raises
-        // FinishedPlaying. Delay 11 is the same instance that 008 uses.
+        // When speech 31 (002.S) finishes, the 5-second delay 11 starts again and leads back to
+        // speech 10 (003.S), whose end starts speech 31 at once. So 003.S and 002.S keep
+        // alternating, with 5 s before each 003.S, for as long as each speech raises
+        // FinishedPlaying. Delay 11 is the same instance that speech 8 uses.
         Relay_In_11();
     }
 

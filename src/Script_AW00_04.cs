@@ -233,17 +233,17 @@ if (Trigger != Trigger_previous || m_RegisteredForEvents == false)
    // this graph.
    if (null != Trigger_previous)
    {
-      uScript_BehaviorCustom r36_Trigger_previous = (uScript_BehaviorCustom)Trigger_previous.GetComponent(typeof(uScript_BehaviorCustom));
-      if (r36_Trigger_previous != null)
+      uScript_BehaviorCustom component_previous = (uScript_BehaviorCustom)Trigger_previous.GetComponent(typeof(uScript_BehaviorCustom));
+      if (component_previous != null)
       {
-            r36_Trigger_previous.OnMessageOn -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
-            r36_Trigger_previous.OnMessageOff -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
-            r36_Trigger_previous.OnMessageToggle -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
-            r36_Trigger_previous.OnMessageOneShot -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
-            r36_Trigger_previous.OnTriggerEnter -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
-            r36_Trigger_previous.OnTriggerLeave -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
-            r36_Trigger_previous.OnEnable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
-            r36_Trigger_previous.OnDisable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
+            component_previous.OnMessageOn -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
+            component_previous.OnMessageOff -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
+            component_previous.OnMessageToggle -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
+            component_previous.OnMessageOneShot -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
+            component_previous.OnTriggerEnter -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
+            component_previous.OnTriggerLeave -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
+            component_previous.OnEnable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
+            component_previous.OnDisable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
       }
    }
 
@@ -251,36 +251,36 @@ if (Trigger != Trigger_previous || m_RegisteredForEvents == false)
 
    if (null != Trigger)
    {
-      uScript_BehaviorCustom r36_Trigger = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
-      if (r36_Trigger == null)
+      uScript_BehaviorCustom component = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
+      if (component == null)
       {
-            r36_Trigger = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
+            component = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
       }
 
-      if (r36_Trigger != null)
+      if (component != null)
       {
             // The value from event_UnityEngine_GameObject_TimesToTrigger_0 is written onto the
             // component on every sync, replacing whatever the component held before.
-            r36_Trigger.TimesToTrigger = (int) event_UnityEngine_GameObject_TimesToTrigger_0;
+            component.TimesToTrigger = (int) event_UnityEngine_GameObject_TimesToTrigger_0;
       }
          // The component was found or added just above, so this lookup returns that same
          // component.
-         uScript_BehaviorCustom r36_Trigger36 = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
-      if (r36_Trigger36 == null)
+         uScript_BehaviorCustom component_current = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
+      if (component_current == null)
       {
-            r36_Trigger36 = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
+            component_current = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
       }
 
-      if (r36_Trigger36 != null)
+      if (component_current != null)
       {
-            r36_Trigger36.OnMessageOn +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
-            r36_Trigger36.OnMessageOff +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
-            r36_Trigger36.OnMessageToggle +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
-            r36_Trigger36.OnMessageOneShot +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
-            r36_Trigger36.OnTriggerEnter +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
-            r36_Trigger36.OnTriggerLeave +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
-            r36_Trigger36.OnEnable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
-            r36_Trigger36.OnDisable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
+            component_current.OnMessageOn +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
+            component_current.OnMessageOff +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
+            component_current.OnMessageToggle +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
+            component_current.OnMessageOneShot +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
+            component_current.OnTriggerEnter +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
+            component_current.OnTriggerLeave +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
+            component_current.OnEnable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
+            component_current.OnDisable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
       }
    }
 }
@@ -353,17 +353,17 @@ if (Trigger != Trigger_previous || m_RegisteredForEvents == false)
 {
    if (null != Trigger_previous)
    {
-      uScript_BehaviorCustom r36_Trigger_previous = (uScript_BehaviorCustom)Trigger_previous.GetComponent(typeof(uScript_BehaviorCustom));
-      if (r36_Trigger_previous != null)
+      uScript_BehaviorCustom component_previous = (uScript_BehaviorCustom)Trigger_previous.GetComponent(typeof(uScript_BehaviorCustom));
+      if (component_previous != null)
       {
-            r36_Trigger_previous.OnMessageOn -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
-            r36_Trigger_previous.OnMessageOff -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
-            r36_Trigger_previous.OnMessageToggle -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
-            r36_Trigger_previous.OnMessageOneShot -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
-            r36_Trigger_previous.OnTriggerEnter -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
-            r36_Trigger_previous.OnTriggerLeave -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
-            r36_Trigger_previous.OnEnable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
-            r36_Trigger_previous.OnDisable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
+            component_previous.OnMessageOn -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
+            component_previous.OnMessageOff -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
+            component_previous.OnMessageToggle -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
+            component_previous.OnMessageOneShot -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
+            component_previous.OnTriggerEnter -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
+            component_previous.OnTriggerLeave -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
+            component_previous.OnEnable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
+            component_previous.OnDisable -=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
       }
    }
 
@@ -371,32 +371,32 @@ if (Trigger != Trigger_previous || m_RegisteredForEvents == false)
 
    if (null != Trigger)
    {
-      uScript_BehaviorCustom r36_Trigger = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
-      if (r36_Trigger == null)
+      uScript_BehaviorCustom component = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
+      if (component == null)
       {
-            r36_Trigger = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
+            component = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
       }
 
-      if (r36_Trigger != null)
+      if (component != null)
       {
-            r36_Trigger.TimesToTrigger = (int) event_UnityEngine_GameObject_TimesToTrigger_0;
+            component.TimesToTrigger = (int) event_UnityEngine_GameObject_TimesToTrigger_0;
       }
-         uScript_BehaviorCustom r36_Trigger36 = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
-      if (r36_Trigger36 == null)
+         uScript_BehaviorCustom component_current = (uScript_BehaviorCustom)Trigger.GetComponent(typeof(uScript_BehaviorCustom));
+      if (component_current == null)
       {
-            r36_Trigger36 = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
+            component_current = (uScript_BehaviorCustom) Trigger.AddComponent(typeof(uScript_BehaviorCustom));
       }
 
-      if (r36_Trigger36 != null)
+      if (component_current != null)
       {
-            r36_Trigger36.OnMessageOn +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
-            r36_Trigger36.OnMessageOff +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
-            r36_Trigger36.OnMessageToggle +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
-            r36_Trigger36.OnMessageOneShot +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
-            r36_Trigger36.OnTriggerEnter +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
-            r36_Trigger36.OnTriggerLeave +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
-            r36_Trigger36.OnEnable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
-            r36_Trigger36.OnDisable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
+            component_current.OnMessageOn +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOn_0 );
+            component_current.OnMessageOff +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOff_0 );
+            component_current.OnMessageToggle +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageToggle_0 );
+            component_current.OnMessageOneShot +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnMessageOneShot_0 );
+            component_current.OnTriggerEnter +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerEnter_0 );
+            component_current.OnTriggerLeave +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnTriggerLeave_0 );
+            component_current.OnEnable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnEnable_0 );
+            component_current.OnDisable +=  new uScript_BehaviorCustom.uScriptEventHandler( Instance_OnDisable_0 );
       }
    }
 }

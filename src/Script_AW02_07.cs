@@ -1369,7 +1369,7 @@ if ( this.RazorGameObject_previous != this.RazorGameObject || !m_RegisteredForEv
 list_32.Add(RazorGameObject);
         logic_uScriptAct_ToggleGameObject_Target_32 = list_32.ToArray();
 logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_32.TurnOn( logic_uScriptAct_ToggleGameObject_Target_32, logic_uScriptAct_ToggleGameObject_DeactivateChildren_32 );
-//On Out send to DoOneShot(uScriptAct_TriggerSensor)
+//On Out send to DoOneShot(TriggerSensor_Wrapper)
         bool test_0 = logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_32.Out;
         if ( test_0 == true )
         {
@@ -1387,7 +1387,7 @@ if ( this.RazorGameObject_previous != this.RazorGameObject || !m_RegisteredForEv
 list_32.Add(RazorGameObject);
         logic_uScriptAct_ToggleGameObject_Target_32 = list_32.ToArray();
 logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_32.TurnOff( logic_uScriptAct_ToggleGameObject_Target_32, logic_uScriptAct_ToggleGameObject_DeactivateChildren_32 );
-//On Out send to DoOneShot(uScriptAct_TriggerSensor)
+//On Out send to DoOneShot(TriggerSensor_Wrapper)
         bool test_0 = logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_32.Out;
         if ( test_0 == true )
         {
@@ -1405,7 +1405,7 @@ if ( this.RazorGameObject_previous != this.RazorGameObject || !m_RegisteredForEv
 list_32.Add(RazorGameObject);
         logic_uScriptAct_ToggleGameObject_Target_32 = list_32.ToArray();
 logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_32.Toggle( logic_uScriptAct_ToggleGameObject_Target_32, logic_uScriptAct_ToggleGameObject_DeactivateChildren_32 );
-//On Out send to DoOneShot(uScriptAct_TriggerSensor)
+//On Out send to DoOneShot(TriggerSensor_Wrapper)
         bool test_0 = logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_32.Out;
         if ( test_0 == true )
         {
@@ -1465,12 +1465,12 @@ logic_uScriptAct_ToggleGameObject_uScriptAct_ToggleGameObject_34.Toggle( logic_u
     {
         // SpawnRazor must be assigned. Calling GetComponent on a null reference throws, and then
         // the battle path never runs. Only a missing TriggerSensor_Wrapper on it is tolerated.
-        TriggerSensor_Wrapper component38 = SpawnRazor.GetComponent<TriggerSensor_Wrapper>();
+        TriggerSensor_Wrapper component = SpawnRazor.GetComponent<TriggerSensor_Wrapper>();
         // Whether or not the component was found, the code after this check goes on to turn on
         // Script and start the battle.
-        if ( null != component38 )
+        if ( null != component )
         {
-            component38.DoOneShot();
+            component.DoOneShot();
         }
 //Then send to TurnOn(uScriptAct_ToggleGameObject)
             Relay_TurnOn_8();
