@@ -1,5 +1,4 @@
 // Stand-in for the NGUI plug-in (2.x): a sprite drawn only up to a filled share, 0 to 1.
-using UnityEngine;
 
 public class UIFilledSprite : UISprite
 {

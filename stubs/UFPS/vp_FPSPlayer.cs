@@ -1,9 +1,9 @@
 // Stand-in for the UFPS plug-in (vp_FPSPlayer), with the game's additions: the player's hit points.
 // Setting them tells the HUD through PlayerStatus.OnHPChanged, and their fall to 0 raises
 // PlayerStatus.OnDeath. Damage that the Destruction on the player's object receives lowers them and
-// shows the HUD's hit indicator of the side it came from. SetWeapon puts the weapon in the camera's hands (vp_FPSCamera) and makes it
-// the inventory's current weapon. Movement
-// and weapon models are not rebuilt.
+// shows the HUD's hit indicator of the side it came from. SetWeapon puts the weapon in the camera's
+// hands (vp_FPSCamera) and makes it the inventory's current weapon. Movement and weapon models are
+// not rebuilt.
 using UnityEngine;
 
 public class vp_FPSPlayer : MonoBehaviour

@@ -1,7 +1,5 @@
 // Stand-in for the Unity engine: Component, Behaviour and MonoBehaviour (messages and coroutines).
-using System;
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {

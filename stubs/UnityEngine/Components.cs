@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: the built-in components the scripts reach through the Unity 4
 // shortcuts. Nothing is drawn, no sound is played and there is no physics simulation.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -146,7 +145,6 @@ namespace UnityEngine
 			get { return m_States.Find(s => s.name == name); }
 		}
 
-
 		public void AddClip(AnimationClip newClip, string newName)
 		{
 			RemoveClip(newName);
@@ -156,7 +154,6 @@ namespace UnityEngine
 		}
 
 		public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
-
 
 		private AnimationState StateFor(string name)
 		{

@@ -319,7 +319,7 @@ namespace UnityEngine
 
 		private static GameObject CloneTree(GameObject source, Transform parent, Dictionary<Object, Object> map, List<Component> clones)
 		{
-			GameObject copy = new GameObject(source.name, true);
+			GameObject copy = new GameObject(source.name);
 			copy.tag = source.tag;
 			copy.layer = source.layer;
 			copy.m_ActiveSelf = source.m_ActiveSelf;

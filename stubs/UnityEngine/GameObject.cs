@@ -14,16 +14,13 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject(string name) : this(name, true) { }
-
-		internal GameObject(string name, bool register)
+		public GameObject(string name)
 		{
 			this.name = name;
 			m_Transform = new Transform();
 			m_Transform.m_GameObject = this;
 			m_Components.Add(m_Transform);
-			if (register)
-				EngineLoop.Register(this);
+			EngineLoop.Register(this);
 		}
 
 		public Transform transform { get { return m_Transform; } }
@@ -44,7 +41,6 @@ namespace UnityEngine
 			if (wasActive != activeInHierarchy)
 				EngineLoop.ActiveChanged(this, activeInHierarchy);
 		}
-
 
 		public Component AddComponent(Type type)
 		{
@@ -146,7 +142,6 @@ namespace UnityEngine
 			GameObject[] all = FindGameObjectsWithTag(tag);
 			return all.Length > 0 ? all[0] : null;
 		}
-
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{

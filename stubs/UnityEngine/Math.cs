@@ -210,7 +210,6 @@ namespace UnityEngine
 			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
 		}
 
-
 		public override bool Equals(object o) { return o is Quaternion && this == (Quaternion)o; }
 		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode() ^ w.GetHashCode(); }
 		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
@@ -266,13 +265,10 @@ namespace UnityEngine
 	{
 		private static System.Random s_Random = new System.Random();
 
-
 		/// <summary>An int from min (inclusive) to max (exclusive); min when they are equal.</summary>
 		public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
 
 		/// <summary>A float from min to max, both inclusive.</summary>
 		public static float Range(float min, float max) { return min + (float)s_Random.NextDouble() * (max - min); }
-
-
 	}
 }

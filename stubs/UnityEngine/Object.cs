@@ -1,9 +1,7 @@
 // Stand-in for the Unity engine (4.x API): the base Object. Not the engine: a plain stand-in written
 // from the scripts' calls, so that they can run outside Unity.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -50,7 +48,6 @@ namespace UnityEngine
 				EngineLoop.ScheduleDestroy(obj, Time.time + t);
 		}
 
-
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject ?? (target is Component ? ((Component)target).gameObject : null);
@@ -91,5 +88,4 @@ namespace UnityEngine
 	}
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
 }

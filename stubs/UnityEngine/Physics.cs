@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: ray casts against the colliders in the scene. There is no physics
 // simulation; a collider is the box of its object (the unit cube under the object's transform), and
 // a ray hits the enabled colliders of active objects on the layers of the mask, nearest first.
-using System;
 
 namespace UnityEngine
 {

@@ -38,10 +38,8 @@ namespace UnityEngine
 		public static void LogException(Exception exception) { Console.WriteLine("Exception: " + exception); }
 	}
 
-
 	public static class Application
 	{
-
 		public static int targetFrameRate = -1;
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get; private set; }
@@ -91,7 +89,6 @@ namespace UnityEngine
 			openedURLs.Add(url);
 			Debug.Log("OpenURL: " + url);
 		}
-
 	}
 
 	public static class Screen
@@ -102,7 +99,6 @@ namespace UnityEngine
 		/// <summary>Set by the host (stand-in).</summary>
 		public static int height = 720;
 	}
-
 
 	public static class Input
 	{

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: Transform (hierarchy, local and world placement).
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -97,8 +96,6 @@ namespace UnityEngine
 			set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
 		}
 
-
-
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
@@ -119,12 +116,5 @@ namespace UnityEngine
 		private static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
 
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-
-
-
-
-
-
 	}
-
 }
