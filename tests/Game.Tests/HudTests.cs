@@ -20,7 +20,7 @@ public class HudTests
 		}
 	}
 
-	static T Widget<T>(GameObject inParent) where T : Component
+	static T Child<T>(GameObject inParent) where T : Component
 	{
 		GameObject go = new GameObject(typeof(T).Name);
 		go.transform.parent = inParent.transform;
@@ -33,7 +33,7 @@ public class HudTests
 		GameObject hud = new GameObject("Money");
 		hud.SetActive(false);
 		MoneyUpdater updater = hud.AddComponent<MoneyUpdater>();
-		updater.m_MoneyCounter = Widget<UILabel>(hud);
+		updater.m_MoneyCounter = Child<UILabel>(hud);
 		updater.m_MoneyCounter.text = "$";
 		hud.SetActive(true);
 		Assert.Equal(string.Empty, updater.m_MoneyCounter.text);
@@ -90,19 +90,19 @@ public class HudTests
 		GameObject cameras = new GameObject("Cameras");
 		cameras.SetActive(false);
 		CameraProfileManager manager = cameras.AddComponent<CameraProfileManager>();
-		manager.m_PlayerCamera = Widget<Camera>(cameras);
-		manager.m_HUDCamera = Widget<Camera>(cameras);
+		manager.m_PlayerCamera = Child<Camera>(cameras);
+		manager.m_HUDCamera = Child<Camera>(cameras);
 		cameras.SetActive(true);
 
 		GameObject hud = new GameObject("Cross");
 		hud.SetActive(false);
 		CrossUpdater cross = hud.AddComponent<CrossUpdater>();
-		cross.m_CrossLeft = Widget<UISprite>(hud);
-		cross.m_CrossRight = Widget<UISprite>(hud);
-		cross.m_CrossUp = Widget<UISprite>(hud);
-		cross.m_CrossDown = Widget<UISprite>(hud);
-		cross.m_ParalyzerDisabled = Widget<UISprite>(hud);
-		cross.m_ParalyzerEnabled = Widget<UISprite>(hud);
+		cross.m_CrossLeft = Child<UISprite>(hud);
+		cross.m_CrossRight = Child<UISprite>(hud);
+		cross.m_CrossUp = Child<UISprite>(hud);
+		cross.m_CrossDown = Child<UISprite>(hud);
+		cross.m_ParalyzerDisabled = Child<UISprite>(hud);
+		cross.m_ParalyzerEnabled = Child<UISprite>(hud);
 		hud.SetActive(true);
 		EngineLoop.Step(0.02f);
 		EngineLoop.Step(0.02f);
@@ -183,10 +183,10 @@ public class HudTests
 		GameObject hud = new GameObject("Corners");
 		hud.SetActive(false);
 		CornerHitSprites corners = hud.AddComponent<CornerHitSprites>();
-		corners.m_Left = Widget<UISprite>(hud);
-		corners.m_Right = Widget<UISprite>(hud);
-		corners.m_Top = Widget<UISprite>(hud);
-		corners.m_Bottom = Widget<UISprite>(hud);
+		corners.m_Left = Child<UISprite>(hud);
+		corners.m_Right = Child<UISprite>(hud);
+		corners.m_Top = Child<UISprite>(hud);
+		corners.m_Bottom = Child<UISprite>(hud);
 		hud.SetActive(true);
 		Assert.False(corners.m_Top.enabled);
 		Assert.Same(corners.m_Left, GUISpriteManager.m_CornerHitSprites[(int)CornerHitSprites.Position.Left]);
@@ -204,16 +204,16 @@ public class HudTests
 		GameObject gui = new GameObject("BossBar");
 		gui.SetActive(false);
 		BossHpUpdaterGUI bar = gui.AddComponent<BossHpUpdaterGUI>();
-		bar.m_HPBar = Widget<UIFilledSprite>(gui);
-		bar.m_HPBorders = new UISprite[] { Widget<UISprite>(gui) };
-		bar.m_NameLabel = Widget<UILabel>(gui);
+		bar.m_HPBar = Child<UIFilledSprite>(gui);
+		bar.m_HPBorders = new UISprite[] { Child<UISprite>(gui) };
+		bar.m_NameLabel = Child<UILabel>(gui);
 		gui.SetActive(true);
 		Assert.False(bar.m_HPBar.enabled);
 
 		GameObject boss = new GameObject("Boss");
 		boss.SetActive(false);
 		boss.AddComponent<BossHpUpdater>();
-		Destruction destruction = Widget<Destruction>(boss);
+		Destruction destruction = Child<Destruction>(boss);
 		destruction.m_MaxHP = 1000f;
 		destruction.m_ActualHP = 800f;
 		boss.SetActive(true);

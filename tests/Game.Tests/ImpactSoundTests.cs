@@ -92,8 +92,7 @@ public class ImpactSoundTests
 		Collision hit = new Collision(floorCollider, new Vector3(0f, 1.1f, 0f), contacts);
 		crate.SendMessage("OnCollisionEnter", hit);
 
-		Object[] sounds = Object.FindObjectsOfType(typeof(AudioSource));
-		AudioSource sound = (AudioSource)Assert.Single(sounds);
+		AudioSource sound = (AudioSource)Assert.Single(Object.FindObjectsOfType(typeof(AudioSource)));
 		Assert.Same(clip, sound.clip);
 		Assert.Equal(0.5f, sound.volume, 3);
 		Assert.InRange(sound.pitch, 0.75f, 1.25f);

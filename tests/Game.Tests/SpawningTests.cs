@@ -37,8 +37,7 @@ public class SpawningTests : IDisposable
 		GameObject go = new GameObject("Zombie");
 		go.SetActive(false);
 		go.AddComponent<Destruction>().m_MaxHP = 100f;
-		Animation animation = go.AddComponent<Animation>();
-		animation.AddClip(new AnimationClip { length = 1f }, "jump");
+		go.AddComponent<Animation>().AddClip(new AnimationClip { length = 1f }, "jump");
 		go.AddComponent<AIController>();
 		GameObject body = new GameObject("Body");
 		body.transform.parent = go.transform;

@@ -139,9 +139,7 @@ public class TurretAndBossGraphTests
 		Camera camera = cutsceneCamera.AddComponent<Camera>();
 		cutsceneCamera.AddComponent<CameraBehavior>();
 		GameObject animation = new GameObject("RazorIntro");
-		AnimationClip clip = new AnimationClip();
-		clip.length = 4f;
-		animation.AddComponent<Animation>().AddClip(clip, "Razor_Intro");
+		animation.AddComponent<Animation>().AddClip(new AnimationClip { length = 4f }, "Razor_Intro");
 		GameObject razor = Object("Razor", false);
 		GameObject razorPrefab = Object("RazorPrefab", false);
 		Emitter emitter = new GameObject("RazorEmitter").AddComponent<Emitter>();

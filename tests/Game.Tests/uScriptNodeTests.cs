@@ -110,8 +110,7 @@ public class uScriptNodeTests
 		node.StartHP(-10f, 2f, 85f, uScriptAct_ChangeHPinTime.DamageType.Radiation);
 		EngineLoop.Run(1f);
 		float hp;
-		uScriptAct_GetHP getHP = Node<uScriptAct_GetHP>();
-		getHP.Get(out hp);
+		Node<uScriptAct_GetHP>().Get(out hp);
 		Assert.Equal(90f, hp, 0);
 		Assert.True(hud.m_Radiation.enabled);
 		Assert.False(hud.m_BioHazard.enabled);
@@ -209,8 +208,7 @@ public class uScriptNodeTests
 		List<vp_FPSPlayer> heard = new List<vp_FPSPlayer>();
 		HearManager.OnSoundHeardDelegate listener = heard.Add;
 		HearManager.OnSoundHeard += listener;
-		uScriptAct_ForceStartBattle node = Node<uScriptAct_ForceStartBattle>();
-		node.ForceStart();
+		Node<uScriptAct_ForceStartBattle>().ForceStart();
 		HearManager.OnSoundHeard -= listener;
 		Assert.Equal(new[] { m_Player }, heard);
 	}
