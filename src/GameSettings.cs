@@ -394,7 +394,8 @@ public class GameSettings : MonoBehaviour
     private static void ApplyGUIAnchor(Settings.GUI.Anchor inAnchor, List<Settings.GUI.Anchor> inAnchorList, bool inUserPrafs)
     {
         // Names match without case, as in CreateAnchor.
-        Settings.GUI.Anchor nAnchor = inAnchorList.Find(a => a.m_Name.ToLower() == inAnchor.m_Name.ToLower());
+        string nKeyName = inAnchor.m_Name.ToLower();
+        Settings.GUI.Anchor nAnchor = inAnchorList.Find(a => a.m_Name.ToLower() == nKeyName);
         if (nAnchor == null)
             return;
 
@@ -413,7 +414,8 @@ public class GameSettings : MonoBehaviour
 
     private static void ApplyGUIWidget(Settings.GUI.Widget inWidget, List<Settings.GUI.Widget> inWidgetList, bool inUserPrafs)
     {
-        Settings.GUI.Widget nWidget = inWidgetList.Find(a => a.m_Name.ToLower() == inWidget.m_Name.ToLower());
+        string nKeyName = inWidget.m_Name.ToLower();
+        Settings.GUI.Widget nWidget = inWidgetList.Find(a => a.m_Name.ToLower() == nKeyName);
         if (nWidget == null)
             return;
 
